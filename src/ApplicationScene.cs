@@ -1,0 +1,52 @@
+using System;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public class ApplicationScene : WJApplication
+{
+    public ApplicationScene()
+    {
+    }
+
+    protected override void SuperOnAwake()
+    {
+        Debug.unityLogger.logEnabled = false;
+        base.SuperOnAwake();
+        this.gameObject.AddComponent<AdsManager>();
+        this.Initialize();
+        SceneManager.LoadScene("GameScene");
+        if (Common.IsFeedListEnabled())
+            CrossPromoView.Init();
+
+    }
+
+    private void OnApplicationFocus(bool isFocus)
+    {
+        if (isFocus)
+        {
+            WJUtils.ClearAllLocalNotifications();
+            Debug.Log((object) string.Format("ApplicationScene--------进入前台 {0}", (object) DateTime.Now));
+        }
+        else
+        {
+            WJUtils.ClearAllLocalNotifications();
+            WJUtils.AddCommonLocalNotifications(MessageTemplate.Tem(new object[] {"notify:nextday"}).Text, MessageTemplate.Tem(new object[] {"notify:thirdday"}).Text, MessageTemplate.Tem(new object[] {"notify:fourthday"}).Text);
+            Debug.Log((object) string.Format("ApplicationScene--------进入后台 {0}", (object) DateTime.Now));
+        }
+    }
+
+    private void Initialize()
+    {
+        WJUtils.Start("com.selsalia.jumpingshooter", "YOUR_APP_KEY", true);
+        Social.localUser.Authenticate(new Action<bool>(success =>
+        {
+            Debug.Log((object) ("*** Authenticate: success = " + success));
+        }));
+        RenveVanHelper.Init("YOUR_APP_ID", "YOUR_APP_SECRET");
+        RenveVanHelper.TriggerAppStartEvent();
+        AppsFlyerEventHelper.Init(string.Empty, "com.selsalia.jumpingshooter");
+        IapManager.Init();
+        WJUtils.SetTorvilorNativeAndroidVersion(2);
+        GarverenAdTracker.Init();
+    }
+}

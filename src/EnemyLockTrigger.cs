@@ -1,0 +1,23 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+public class EnemyLockTrigger : TriggerBase
+{
+    public List<Enemy> List = new List<Enemy>();
+
+    void OnTriggerStay(Collider other)
+	{
+        if (IsTrigger)
+            return;
+        IsTrigger = true;
+        Role role = other.GetComponent<Role>();
+        if (role == null || !role.CanTrigger(this))
+            return;
+        foreach (var item in List)
+		{
+            if (item == null)
+                continue;
+            item.ChangeLock();
+		}
+    }
+}

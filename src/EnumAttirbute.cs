@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class EnumAttirbute : PropertyAttribute
+{
+    public string name;
+
+    public EnumAttirbute(string name)
+    {
+        this.name = name;
+    }
+}
