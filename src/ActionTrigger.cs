@@ -357,7 +357,7 @@ public class ActionTrigger : TriggerBase
         [EnumAttirbute("10007.测试射击07")] TestAction7 = 10007,
         [EnumAttirbute("10008.测试射击08")] TestAction8 = 10008,
         [EnumAttirbute("10009.测试射击09")] TestAction9 = 10009,
-        [EnumAttirbute("10010.测试射击10")] TestAction10 = 10_0010,
+        [EnumAttirbute("10010.测试射击10")] TestAction10 = 10010,
         [EnumAttirbute("10011.测试射击11")] TestAction11 = 10011,
         [EnumAttirbute("10012.测试射击12")] TestAction12 = 10012,
         [EnumAttirbute("10013.测试射击13")] TestAction13 = 10013,

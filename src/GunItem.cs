@@ -70,7 +70,7 @@ public class GunItem : ItemBase
         RoteTweener.Pause();
         RoteTweener.Kill();
     }
-    public void ResetData()
+    public override void ResetData()
     {
         if (coroutine != null)
             StopCoroutine(coroutine);

@@ -109,7 +109,7 @@ public class KeepOutPanel : UIBase
 
     private void ClosePanel(params object[] pram)
     {
-        MyDotween.FacadeImage(this.transform, 1f, 0f, () =>
+        MyDotween.FacadeImage(this.transform, 0f, 1f, () =>
         {
             SingletonTemplate<EventManager>.Instance.Dispatch(EventType.BGIMAGE_SHOW, false);
             Root.ChangePanel(UIPanelType.DefultPanel, UIParentLayer.DefultPanelLayer,

@@ -122,7 +122,7 @@ namespace UnityEngine
         }
         internal T[] GetComponentsInChildren<T>(bool includeInactive)
         {
-            if (!includeInactive && !gameObject.activeInHierarchy) return new T[0];
+            if (!includeInactive && !gameObject.activeInHierarchy && !gameObject.isAsset) return new T[0];
             return SelfAndDescendants(includeInactive).SelectMany(t => t.gameObject.components)
                 .Where(c => c is T && c).Cast<T>().ToArray();
         }

@@ -1,0 +1,64 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class StoreTests
+{
+    [Fact]
+    public void NewPlayerOwnsTheFirstGunAndSkinAndGainsMore()
+    {
+        TestBoot.Start();
+        Assert.Equal(GunTemplate.Dic().Keys.Select(int.Parse).Where(k => k != 1001), Root.NotOwnGuns());
+        Assert.Equal(SkinTemplate.Dic().Count - 1, Root.NotGetClothLevelMethod().Count);
+        Root.GetNewGun(1002);
+        Root.GetNewSkin(1005);
+        Root.GetNewSkin(1005);
+        Assert.DoesNotContain(1002, Root.NotOwnGuns());
+        Assert.DoesNotContain(1005, Root.NotGetClothLevelMethod());
+        Assert.Equal("1001+1005", UserData.OwnSkin.GetValue());
+        Assert.Equal(1002, UserData.NowGun.GetInt());
+        Assert.Equal(1005, UserData.NowSkin.GetInt());
+    }
+
+    [Fact]
+    public void GunPricesDropOnePerGunBought()
+    {
+        TestBoot.Start(() => UserData.BuyGunTime.SetValue(2));
+        var prices = Root.Instance.AllGunKeys.Select(k => GunTemplate.Tem(k).rangeCost).Where(p => p != 0).ToList();
+        Root.GetGunPrice();
+        Assert.Equal(prices.Skip(2), Root.Instance.NowAllCostGunPrice);
+        UserData.BuyGunTime.SetValue(prices.Count + 3);
+        Root.GetGunPrice();
+        Assert.Empty(Root.Instance.NowAllCostGunPrice);
+    }
+
+    [Theory]
+    [InlineData(1004, "", 1004)]
+    [InlineData(1004, "3/3", 1005)]
+    [InlineData(1004, "2/3", 1004)]
+    [InlineData(2000, "1/1", -1)]
+    public void CurrentLevelFollowsTheSavedNodeUpToTheLast(int max, string node, int level)
+    {
+        TestBoot.Start(() => { UserData.MaxPassLevel.SetValue(max); UserData.NowLevelNode.SetValue(node); });
+        Assert.Equal(level < 0 ? GameScene.maxlevel : level, Root.CurentLevel());
+        Assert.Equal(Root.CurentLevel() - 1000, Root.GetLevel());
+    }
+
+    [Fact]
+    public void ModelsAndSpritesForTheInterface()
+    {
+        TestBoot.Start();
+        var parent = new GameObject("show");
+        Role role = Root.CreateRole(parent.transform);
+        Assert.True(role.IsModelShow);
+        Assert.False(role.GetComponent<CharacterController>().enabled);
+        Engine.Run(0.1f);
+        Assert.Equal(14, role.gameObject.layer);
+        Assert.Equal("level_00", Root.Instance.GetGameSprite("level_00").name);
+        Assert.Equal("skin_3", Root.Instance.GetClothSprite(3).name);
+        Root.HandledVibrate(HandleVibrate.Severe);
+        Root.Instance.OrilPlayInitialAds(AdsManager.EInserType.NextLevel);
+        Root.Instance.B_PlayInitialAds(AdsManager.EInserType.NextLevel);
+        Assert.Empty(Engine.Exceptions);
+    }
+}
