@@ -58,7 +58,6 @@ namespace UnityEngine
         public void Play(string state, int layer = -1, float normalizedTime = 0) => playing = state;
         public void CrossFade(string state, float t) => playing = state;
         public void Rebind() { }
-        public void Update(float dt) { }
     }
 
     public partial class Collider : Component
@@ -86,13 +85,19 @@ namespace UnityEngine
         public void AddForce(Vector3 force, ForceMode mode = ForceMode.Force) => velocity += force / Math.Max(mass, 1e-3f);
         public void AddExplosionForce(float force, Vector3 position, float radius, float upwards = 0, ForceMode mode = ForceMode.Force) =>
             AddForce((transform.position - position).normalized * force, mode);
+        public void AddForceAtPosition(Vector3 force, Vector3 position, ForceMode mode = ForceMode.Force) => AddForce(force, mode);
         public void AddTorque(Vector3 torque, ForceMode mode = ForceMode.Force) { }
         public void MovePosition(Vector3 p) => transform.position = p;
         public void Sleep() { velocity = Vector3.zero; }
         public void WakeUp() { }
     }
     public partial class Joint : Component { public Rigidbody connectedBody { get; set; } public float breakForce { get; set; } = float.PositiveInfinity; }
-    public partial class ConfigurableJoint : Joint { }
+    public enum JointProjectionMode { None, PositionAndRotation }
+    public partial class ConfigurableJoint : Joint
+    {
+        public JointProjectionMode projectionMode { get; set; }
+        public float projectionDistance { get; set; }
+    }
     public partial class CharacterController : Collider
     {
         public bool isGrounded { get; set; }

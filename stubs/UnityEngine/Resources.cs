@@ -30,6 +30,7 @@ namespace UnityEngine
         public void SetColor(string n, Color c) => props[n] = c;
         public Color GetColor(string n) => props.TryGetValue(n, out var v) ? (Color)v : Color.white;
         public void SetFloat(string n, float f) => props[n] = f;
+        public void SetVector(string n, Vector4 v) => props[n] = v;
         public float GetFloat(string n) => props.TryGetValue(n, out var v) ? (float)v : 0f;
         public void SetTexture(string n, Texture t) => props[n] = t;
     }

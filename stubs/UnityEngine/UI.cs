@@ -223,18 +223,21 @@ namespace UnityEngine.UI
 
         /// <summary>
         /// Turning a toggle on turns the others of its group off; the last toggle on in a group that
-        /// does not allow switching off stays on. Listeners hear each real change.
+        /// does not allow switching off stays on, and its listeners hear it is on again.
         /// </summary>
         public bool isOn
         {
             get => on;
             set
             {
-                if (!value && toggleGroup != null && !toggleGroup.allowSwitchOff && isActiveAndEnabled && toggleGroup.isActiveAndEnabled
-                    && on && !toggleGroup.ActiveToggles().Any(t => t != this)) return;
                 if (on == value) return;
                 on = value;
-                if (on && toggleGroup != null && isActiveAndEnabled) toggleGroup.TurnOthersOff(this);
+                if (toggleGroup != null && toggleGroup.isActiveAndEnabled && isActiveAndEnabled
+                    && (on || (!toggleGroup.allowSwitchOff && !toggleGroup.AnyTogglesOn())))
+                {
+                    on = true;
+                    toggleGroup.TurnOthersOff(this);
+                }
                 onValueChanged.Invoke(on);
             }
         }

@@ -127,6 +127,8 @@ public class ShopTests
         Assert.Equal(1005, role.rightGun.Key);
         Assert.Equal("changegun_equipt", items[1].SelfImage.sprite.name);
         Assert.Equal("changegun_show", items[0].SelfImage.sprite.name);
+        Tap(items[1]);
+        Assert.True(IsOpen(UIPanelType.HomePanel) && !IsOpen(UIPanelType.GunPanel));
         Assert.Empty(Engine.Exceptions);
     }
 
@@ -147,6 +149,8 @@ public class ShopTests
         Engine.Steps(2);
         Assert.StartsWith("role1005", Role.Inst.name);
         Assert.Equal("changeskin_show", items[0].ChildImage.sprite.name);
+        Tap(items[1]);
+        Assert.True(IsOpen(UIPanelType.HomePanel) && !IsOpen(UIPanelType.ClothPanel));
         Assert.Empty(Engine.Exceptions);
     }
 }
