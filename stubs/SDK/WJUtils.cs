@@ -9,8 +9,10 @@ public static class WJUtils
     public static string DeviceUID = Guid.NewGuid().ToString("N");
     // The last ads consent given (null: never given).
     public static bool? GDPRAdsConsent;
+    // The local notifications scheduled and not cleared.
+    public static string[] Notifications = new string[0];
 
-    static WJUtils() { Engine.OnReset += () => GDPRAdsConsent = null; }
+    static WJUtils() { Engine.OnReset += () => { GDPRAdsConsent = null; Notifications = new string[0]; }; }
 
     // Depth-first search of all descendants, inactive ones included; null when absent.
     public static GameObject FindGameObjectByNameInAllChildren(this GameObject go, string name)
@@ -28,8 +30,9 @@ public static class WJUtils
 
     public static void Start(string bundleId, string appKey, bool debug) { }
     public static string GetDeviceUID() => DeviceUID;
-    public static void ClearAllLocalNotifications() { }
-    public static void AddCommonLocalNotifications(string nextDay, string thirdDay, string fourthDay) { }
+    public static void ClearAllLocalNotifications() => Notifications = new string[0];
+    public static void AddCommonLocalNotifications(string nextDay, string thirdDay, string fourthDay) =>
+        Notifications = new[] { nextDay, thirdDay, fourthDay };
     public static void SetTorvilorNativeAndroidVersion(int version) { }
     public static void setGDPRAdsConsent(bool consent) => GDPRAdsConsent = consent;
     public static void PlayUIImpactFeedback(int style) { }

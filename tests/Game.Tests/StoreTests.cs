@@ -54,6 +54,9 @@ public class StoreTests
         Assert.False(role.GetComponent<CharacterController>().enabled);
         Engine.Run(0.1f);
         Assert.Equal(14, role.gameObject.layer);
+        Transform gun = Root.CreateGunModel(1005, parent, 2f);
+        Assert.Equal(new Vector3(2, 2, 2), gun.localScale);
+        Assert.Equal(5, gun.GetComponentInChildren<MeshRenderer>().gameObject.layer);
         Assert.Equal("level_00", Root.Instance.GetGameSprite("level_00").name);
         Assert.Equal("skin_3", Root.Instance.GetClothSprite(3).name);
         Root.HandledVibrate(HandleVibrate.Severe);
