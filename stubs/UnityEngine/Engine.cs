@@ -95,8 +95,6 @@ namespace UnityEngine
         public static float time { get; private set; }
         public static float unscaledTime { get; private set; }
         public static float realtimeSinceStartup { get; private set; }
-        public static float fixedDeltaTime { get; set; } = 0.02f;
-        public static int frameCount => Engine.FrameCount;
         internal static void Advance(float step)
         {
             unscaledDeltaTime = step; deltaTime = step * timeScale;
@@ -105,32 +103,27 @@ namespace UnityEngine
         internal static void ResetClock() { timeScale = 1; deltaTime = unscaledDeltaTime = time = unscaledTime = realtimeSinceStartup = 0; }
     }
 
-    public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+    public enum TouchPhase { Began }
     public partial struct Touch
     {
         public int fingerId;
         public Vector2 position;
         public TouchPhase phase;
     }
-    public enum KeyCode { None, Space = 32, Escape = 27, Mouse0 = 323 }
 
     public static partial class Input
     {
         internal static bool tapThisFrame;
-        public static Vector3 mousePosition { get; set; } = new Vector3(Screen.width / 2f, Screen.height / 2f);
+        public static Vector3 mousePosition { get; } = new Vector3(Screen.width / 2f, Screen.height / 2f);
         public static bool GetMouseButtonDown(int button) => button == 0 && tapThisFrame;
-        public static bool GetMouseButton(int button) => button == 0 && tapThisFrame;
-        public static bool GetMouseButtonUp(int button) => false;
         public static int touchCount => tapThisFrame ? 1 : 0;
         public static Touch GetTouch(int index) => new Touch { fingerId = 0, position = mousePosition, phase = TouchPhase.Began };
-        public static bool GetKeyDown(KeyCode key) => false;
-        public static bool GetKey(KeyCode key) => false;
     }
 
     public static partial class Screen
     {
-        public static int width { get; set; } = 1080;
-        public static int height { get; set; } = 1920;
+        public static int width { get; } = 1080;
+        public static int height { get; } = 1920;
     }
 
     public class YieldInstruction { }
@@ -145,20 +138,6 @@ namespace UnityEngine
         public WaitForSecondsRealtime(float time) { seconds = time; }
     }
     public sealed class WaitForEndOfFrame : YieldInstruction { }
-    public sealed class WaitForFixedUpdate : YieldInstruction { }
-    public abstract class CustomYieldInstruction : IEnumerator
-    {
-        public abstract bool keepWaiting { get; }
-        public object Current => null;
-        public bool MoveNext() => keepWaiting;
-        public void Reset() { }
-    }
-    public class WaitUntil : CustomYieldInstruction
-    {
-        readonly Func<bool> predicate;
-        public WaitUntil(Func<bool> predicate) { this.predicate = predicate; }
-        public override bool keepWaiting => !predicate();
-    }
 
     public sealed partial class Coroutine : YieldInstruction
     {
@@ -204,8 +183,7 @@ namespace UnityEngine
                     continue;
                 }
                 var cur = top.Current;
-                if (cur is IEnumerator nested && !(cur is CustomYieldInstruction)) { stack.Push(nested); continue; }
-                if (cur is CustomYieldInstruction cy) { stack.Push(cy); continue; }
+                if (cur is IEnumerator nested) { stack.Push(nested); continue; }
                 waitFor = cur;
                 frameYielded = Engine.FrameCount;
                 if (cur is WaitForSeconds ws) resumeAt = Time.time + ws.seconds;
@@ -218,25 +196,22 @@ namespace UnityEngine
 
 namespace UnityEngine.SceneManagement
 {
-    public enum LoadSceneMode { Single, Additive }
+    public enum LoadSceneMode { Single }
 
     public partial struct Scene
     {
         public string name { get; internal set; }
-        public int buildIndex { get; internal set; }
-        public bool IsValid() => name != null;
     }
 
     public static partial class SceneManager
     {
-        static Scene active = new Scene { name = "", buildIndex = 0 };
+        static Scene active = new Scene { name = "" };
         public static event Events.UnityAction<Scene, LoadSceneMode> sceneLoaded;
         public static Scene GetActiveScene() => active;
         public static void LoadScene(string sceneName) => Engine.pendingScene = sceneName;
-        public static void LoadScene(int sceneBuildIndex) => Engine.pendingScene = sceneBuildIndex.ToString();
         internal static void Loaded(string sceneName)
         {
-            active = new Scene { name = sceneName, buildIndex = int.TryParse(sceneName, out int i) ? i : 0 };
+            active = new Scene { name = sceneName };
             sceneLoaded?.Invoke(active, LoadSceneMode.Single);
         }
         internal static void ResetState() { sceneLoaded = null; active = new Scene { name = "" }; }

@@ -7,8 +7,7 @@ using System.Reflection;
 
 namespace UnityEngine
 {
-    public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
-    public enum HideFlags { None = 0, HideAndDontSave = 61 }
+    public enum SendMessageOptions { RequireReceiver }
 
     public partial class Object
     {
@@ -17,8 +16,6 @@ namespace UnityEngine
         internal bool destroyed, destroyQueued;
         string objName = "";
         public virtual string name { get => objName; set => objName = value; }
-        public HideFlags hideFlags { get; set; }
-        public int GetInstanceID() => id;
 
         public static implicit operator bool(Object o) => !(o is null) && !o.destroyed;
         public static bool operator ==(Object a, Object b)
@@ -48,7 +45,6 @@ namespace UnityEngine
             t.position = position; t.rotation = rotation;
             return c;
         }
-        public static Object Instantiate(Object original) => World.Clone(original, null, false);
 
         public static void Destroy(Object obj) { if (obj) World.QueueDestroy(obj, 0); }
         public static void Destroy(Object obj, float t) { if (obj) World.QueueDestroy(obj, t); }
@@ -79,7 +75,6 @@ namespace UnityEngine
         public Transform transform { get; internal set; }
         public GameObject gameObject => this;
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name, params Type[] types)
         {
             this.name = name;
@@ -94,7 +89,6 @@ namespace UnityEngine
 
         public bool activeSelf => activeSelfFlag;
         public bool activeInHierarchy => !destroyed && !isAsset && activeSelfFlag && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
-        public SceneManagement.Scene scene => SceneManagement.SceneManager.GetActiveScene();
 
         public void SetActive(bool value)
         {
@@ -125,12 +119,8 @@ namespace UnityEngine
 
         public T GetComponent<T>() => (T)(object)GetComponent(typeof(T));
         public Component GetComponent(Type type) => components.FirstOrDefault(c => type.IsInstanceOfType(c) && c);
-        public Component GetComponent(string type) => components.FirstOrDefault(c => c.GetType().Name == type && c);
-        public T[] GetComponents<T>() => components.Where(c => c is T && c).Cast<T>().ToArray();
         public T GetComponentInChildren<T>(bool includeInactive = false) => GetComponentsInChildren<T>(includeInactive).FirstOrDefault();
         public T[] GetComponentsInChildren<T>(bool includeInactive = false) => transform.GetComponentsInChildren<T>(includeInactive);
-        public T GetComponentInParent<T>() => transform.GetComponentInParent<T>();
-        public bool CompareTag(string t) => tag == t;
 
         public static GameObject Find(string name)
         {
@@ -146,17 +136,11 @@ namespace UnityEngine
             }
             return World.Live().FirstOrDefault(g => g.name == name && g.activeInHierarchy);
         }
-        public static GameObject FindWithTag(string tag) => World.Live().FirstOrDefault(g => g.tag == tag && g.activeInHierarchy);
 
         public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
         {
             foreach (var c in components.ToArray())
                 if (c is MonoBehaviour mb && c) World.CallMessage(mb, methodName, value, true);
-        }
-        public void SendMessage(string methodName, SendMessageOptions options) => SendMessage(methodName, null, options);
-        public void BroadcastMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-        {
-            foreach (var t in transform.SelfAndDescendants(false).ToArray()) t.gameObject.SendMessage(methodName, value, options);
         }
     }
 
@@ -165,16 +149,11 @@ namespace UnityEngine
         public GameObject gameObject { get; internal set; }
         public virtual Transform transform => gameObject?.transform;
         public override string name { get => gameObject.name; set => gameObject.name = value; }
-        public string tag { get => gameObject.tag; set => gameObject.tag = value; }
         public T GetComponent<T>() => gameObject.GetComponent<T>();
-        public Component GetComponent(Type type) => gameObject.GetComponent(type);
-        public T[] GetComponents<T>() => gameObject.GetComponents<T>();
         public T GetComponentInChildren<T>(bool includeInactive = false) => gameObject.GetComponentInChildren<T>(includeInactive);
         public T[] GetComponentsInChildren<T>(bool includeInactive = false) => gameObject.GetComponentsInChildren<T>(includeInactive);
-        public T GetComponentInParent<T>() => gameObject.GetComponentInParent<T>();
         public bool CompareTag(string t) => gameObject.tag == t;
         public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) => gameObject.SendMessage(methodName, value, options);
-        public void BroadcastMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) => gameObject.BroadcastMessage(methodName, value, options);
     }
 
     public partial class Behaviour : Component
@@ -197,7 +176,6 @@ namespace UnityEngine
     {
         internal bool awoken, started, onEnableState;
         internal readonly List<Coroutine> coroutines = new List<Coroutine>();
-        public bool useGUILayout { get; set; } = true;
 
         public Coroutine StartCoroutine(IEnumerator routine)
         {
@@ -207,39 +185,15 @@ namespace UnityEngine
             co.Advance();
             return co;
         }
-        public Coroutine StartCoroutine(string methodName) => StartCoroutine((IEnumerator)World.CallMessage(this, methodName, null, false));
         public void StopCoroutine(Coroutine co) { if (co != null) { co.done = true; coroutines.Remove(co); } }
         public void StopCoroutine(IEnumerator routine) { foreach (var c in coroutines.Where(c => c.Root == routine).ToList()) StopCoroutine(c); }
-        public void StopCoroutine(string methodName) { }
         public void StopAllCoroutines() { foreach (var c in coroutines.ToList()) StopCoroutine(c); }
-        public void Invoke(string methodName, float time) => StartCoroutine(InvokeLater(methodName, time));
-        IEnumerator InvokeLater(string methodName, float time)
-        {
-            yield return new WaitForSeconds(time);
-            World.CallMessage(this, methodName, null, false);
-        }
-        public void CancelInvoke() { }
-        public static void print(object message) => Debug.Log(message);
     }
 
-    public partial class ScriptableObject : Object { }
-
-    [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
-    public class RequireComponent : Attribute { public RequireComponent(Type t) { } }
-    [AttributeUsage(AttributeTargets.Class)]
-    public class DisallowMultipleComponent : Attribute { }
-    [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
-    public class AddComponentMenu : Attribute { public AddComponentMenu(string m) { } }
     [AttributeUsage(AttributeTargets.Field)]
     public class SerializeField : Attribute { }
     [AttributeUsage(AttributeTargets.Field)]
     public class HideInInspector : Attribute { }
-    [AttributeUsage(AttributeTargets.Field)]
-    public class HeaderAttribute : Attribute { public HeaderAttribute(string h) { } }
-    [AttributeUsage(AttributeTargets.Field)]
-    public class TooltipAttribute : Attribute { public TooltipAttribute(string h) { } }
-    [AttributeUsage(AttributeTargets.Field)]
-    public class RangeAttribute : Attribute { public RangeAttribute(float min, float max) { } }
     [AttributeUsage(AttributeTargets.Field, Inherited = true, AllowMultiple = false)]
     public abstract class PropertyAttribute : Attribute { }
 }

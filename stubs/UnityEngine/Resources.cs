@@ -1,7 +1,6 @@
 // Stand-in for the Unity engine: Resources (prefabs built from the layout files in Resources/), blank
 // placeholder assets, PlayerPrefs kept in a file, Debug and Application.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
@@ -11,28 +10,14 @@ using System.Text.Json;
 
 namespace UnityEngine
 {
-    public partial class Sprite : Object { public Rect rect => new Rect(0, 0, 100, 100); }
-    public partial class Texture : Object { public int width => 1; public int height => 1; }
-    public partial class Texture2D : Texture { }
-    public partial class AudioClip : Object { public float length => 1f; }
-    public partial class Mesh : Object { }
-    public partial class Font : Object { }
-    public partial class Shader : Object { public static Shader Find(string name) => new Shader { name = name }; }
-    public partial class RuntimeAnimatorController : Object { }
+    public partial class Sprite : Object { }
+    public partial class AudioClip : Object { }
     public partial class Material : Object
     {
-        public Material() { }
-        public Material(Material source) { name = source?.name; color = source?.color ?? Color.white; }
-        public Color color { get; set; } = Color.white;
-        public Texture mainTexture { get; set; }
-        public Shader shader { get; set; }
         readonly Dictionary<string, object> props = new Dictionary<string, object>();
-        public void SetColor(string n, Color c) => props[n] = c;
-        public Color GetColor(string n) => props.TryGetValue(n, out var v) ? (Color)v : Color.white;
         public void SetFloat(string n, float f) => props[n] = f;
         public void SetVector(string n, Vector4 v) => props[n] = v;
         public float GetFloat(string n) => props.TryGetValue(n, out var v) ? (float)v : 0f;
-        public void SetTexture(string n, Texture t) => props[n] = t;
     }
 
     public static partial class Resources
@@ -54,7 +39,6 @@ namespace UnityEngine
                     }
                 return root = "Resources";
             }
-            set => root = value;
         }
 
         internal static void ClearCache() => cache.Clear();
@@ -184,33 +168,14 @@ namespace UnityEngine
 
         static object Convert(JsonElement v, Type type, GameObject prefabRoot)
         {
-            if (v.ValueKind == JsonValueKind.Null) return null;
-            if (type.IsArray || (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>)))
-            {
-                var et = type.IsArray ? type.GetElementType() : type.GetGenericArguments()[0];
-                var items = v.EnumerateArray().Select(e => Convert(e, et, prefabRoot)).ToList();
-                if (type.IsArray)
-                {
-                    var arr = Array.CreateInstance(et, items.Count);
-                    for (int i = 0; i < items.Count; i++) arr.SetValue(items[i], i);
-                    return arr;
-                }
-                var list = (IList)Activator.CreateInstance(type);
-                foreach (var i in items) list.Add(i);
-                return list;
-            }
             if (type == typeof(string)) return v.GetString();
             if (type == typeof(bool)) return v.GetBoolean();
-            if (type.IsEnum) return v.ValueKind == JsonValueKind.String ? Enum.Parse(type, v.GetString()) : Enum.ToObject(type, v.GetInt32());
             if (type == typeof(int)) return v.GetInt32();
-            if (type == typeof(float)) return v.GetSingle();
-            if (type == typeof(double)) return v.GetDouble();
-            if (type == typeof(Vector3) || type == typeof(Vector2) || type == typeof(Color))
+            if (type == typeof(Vector2) || type == typeof(Color))
             {
                 var n = v.EnumerateArray().Select(e => e.GetSingle()).ToArray();
                 if (type == typeof(Color)) return new Color(n[0], n[1], n[2], n.Length > 3 ? n[3] : 1);
-                var vec = new Vector3(n[0], n[1], n.Length > 2 ? n[2] : 0);
-                return type == typeof(Vector2) ? (object)(Vector2)vec : vec;
+                return new Vector2(n[0], n[1]);
             }
             if (typeof(Object).IsAssignableFrom(type))
             {
@@ -249,16 +214,11 @@ namespace UnityEngine
 
         static void Set(string key, object v) => Values[key] = JsonSerializer.SerializeToElement(v);
         public static void SetInt(string key, int value) => Set(key, value);
-        public static void SetFloat(string key, float value) => Set(key, value);
         public static void SetString(string key, string value) => Set(key, value);
         public static int GetInt(string key, int defaultValue = 0) =>
             Values.TryGetValue(key, out var v) && v.ValueKind == JsonValueKind.Number && v.TryGetInt32(out int i) ? i : defaultValue;
-        public static float GetFloat(string key, float defaultValue = 0f) =>
-            Values.TryGetValue(key, out var v) && v.ValueKind == JsonValueKind.Number ? v.GetSingle() : defaultValue;
         public static string GetString(string key, string defaultValue = "") =>
             Values.TryGetValue(key, out var v) && v.ValueKind == JsonValueKind.String ? v.GetString() : defaultValue;
-        public static bool HasKey(string key) => Values.ContainsKey(key);
-        public static void DeleteKey(string key) => Values.Remove(key);
         public static void DeleteAll() { Values.Clear(); Save(); }
         public static void Save()
         {
@@ -267,21 +227,13 @@ namespace UnityEngine
         }
     }
 
-    public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
-    public enum RuntimePlatform { Android, IPhonePlayer, WindowsEditor, OSXEditor, LinuxPlayer }
+    public enum NetworkReachability { NotReachable, ReachableViaLocalAreaNetwork = 2 }
 
     public static partial class Application
     {
         public static string persistentDataPath =>
             Environment.GetEnvironmentVariable("GAME_DATA_PATH") ?? Path.Combine(Path.GetTempPath(), "game-data");
         public static NetworkReachability internetReachability { get; set; } = NetworkReachability.ReachableViaLocalAreaNetwork;
-        public static RuntimePlatform platform => RuntimePlatform.LinuxPlayer;
-        public static bool isEditor => false;
-        public static bool isPlaying => true;
-        public static int targetFrameRate { get; set; } = 60;
-        public static string version => "1.0";
-        public static void Quit() { }
-        public static void OpenURL(string url) { }
     }
 
     public interface ILogger { bool logEnabled { get; set; } }
@@ -295,12 +247,7 @@ namespace UnityEngine
             if (unityLogger.logEnabled) Console.WriteLine(level + message);
         }
         public static void Log(object message) => Write("", message);
-        public static void LogFormat(string format, params object[] args) => Write("", string.Format(format, args));
         public static void LogWarning(object message) => Write("Warning: ", message);
-        public static void LogError(object message) => Write("Error: ", message);
-        public static void LogException(Exception e) => Write("Exception: ", e);
-        public static void DrawRay(Vector3 start, Vector3 dir) { }
         public static void DrawRay(Vector3 start, Vector3 dir, Color color) { }
-        public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
     }
 }
