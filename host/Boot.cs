@@ -33,7 +33,7 @@ public static class Boot
     }
 
     /// <summary>The game keeps its event and panel managers in statics; a new world starts them anew.</summary>
-    static void ResetGame()
+    public static void ResetGame()
     {
         SingletonTemplate<EventManager>.Instance = new EventManager();
         SingletonTemplate<UIManager>.Instance = new UIManager();
@@ -41,6 +41,13 @@ public static class Boot
 
     /// <summary>GameScene and the Root hierarchy that Root looks up by name.</summary>
     public static void BuildGameScene()
+    {
+        BuildRoot();
+        new GameObject("GameScene").AddComponent<GameScene>();
+    }
+
+    /// <summary>The Root hierarchy: Canvas and its layers, EventSystem, Cameras.</summary>
+    public static void BuildRoot()
     {
         var root = new GameObject("Root");
         var canvas = Child(root, "Canvas", typeof(RectTransform), typeof(Canvas), typeof(CanvasScaler), typeof(GraphicRaycaster));
@@ -52,22 +59,25 @@ public static class Boot
         Child(cameras, "UICamera", typeof(Camera), typeof(AudioLowPassFilter));
         Child(cameras, "UIRenderCamera", typeof(Camera));
         root.AddComponent<Root>();
-        new GameObject("GameScene").AddComponent<GameScene>();
     }
 
+    public static void BuildLevelPlaceholders(Scene scene) => BuildLevelPlaceholders(2);
+
     /// <summary>The blank placeholders GameManager.Start needs: itself, a main camera with
-    /// CameraEffect, "shop" and two checkpoints 10 apart (the role appears at the saved one).</summary>
-    public static void BuildLevelPlaceholders(Scene scene)
+    /// CameraEffect, "shop" and the checkpoints 10 apart (the role appears at the saved one).</summary>
+    public static SaveTrigger[] BuildLevelPlaceholders(int saves)
     {
         new GameObject("GameManager").AddComponent<GameManager>();
         new GameObject("Main Camera", typeof(Camera), typeof(CameraEffect)) { tag = "MainCamera" };
         new GameObject("shop");
-        for (int i = 1; i <= 2; i++)
+        var triggers = new SaveTrigger[saves];
+        for (int i = 0; i < saves; i++)
         {
-            var save = new GameObject("save" + i, typeof(BoxCollider)).AddComponent<SaveTrigger>();
-            save.number = i;
-            save.transform.position = new Vector3((i - 1) * 10, 0, 0);
+            triggers[i] = new GameObject("save" + (i + 1), typeof(BoxCollider)).AddComponent<SaveTrigger>();
+            triggers[i].number = i + 1;
+            triggers[i].transform.position = new Vector3(i * 10, 0, 0);
         }
+        return triggers;
     }
 
     static GameObject Child(GameObject parent, string name, params Type[] types)

@@ -5,8 +5,6 @@
 using System;
 using System.Linq;
 using UnityEngine;
-using UnityEngine.EventSystems;
-using UnityEngine.UI;
 
 static class LevelFixture
 {
@@ -19,8 +17,7 @@ static class LevelFixture
     {
         Engine.Reset();
         PlayerPrefs.DeleteAll();
-        SingletonTemplate<EventManager>.Instance = new EventManager();
-        SingletonTemplate<UIManager>.Instance = new UIManager();
+        Boot.ResetGame();
         Role.nowActionTrigger = null;
         RayTrigger.killEnemy = 0;
         EnemyShootTrigger.NowOff = Vector3.zero;
@@ -28,27 +25,8 @@ static class LevelFixture
         GameManager.LevelId = level;
         GameManager.levelTemp = LevelTemplate.Tem(level);
         GameManager.SaveID = saveId;
-
-        var root = new GameObject("Root");
-        var canvas = Child(root, "Canvas", typeof(RectTransform), typeof(Canvas), typeof(CanvasScaler), typeof(GraphicRaycaster));
-        ((RectTransform)canvas.transform).sizeDelta = new Vector2(1536, 2048);
-        foreach (var layer in new[] { "Loading", "Low", "Middle", "High", "Guide", "System" })
-            Child(canvas, layer, typeof(RectTransform));
-        Child(root, "EventSystem", typeof(EventSystem), typeof(StandaloneInputModule));
-        Child(Child(root, "Cameras"), "UICamera", typeof(Camera), typeof(AudioLowPassFilter));
-        Child(root.transform.Find("Cameras").gameObject, "UIRenderCamera", typeof(Camera));
-        root.AddComponent<Root>();
-
-        new GameObject("GameManager").AddComponent<GameManager>();
-        new GameObject("Main Camera", typeof(Camera), typeof(CameraEffect)) { tag = "MainCamera" };
-        new GameObject("shop");
-        Saves = new SaveTrigger[saves];
-        for (int i = 0; i < saves; i++)
-        {
-            Saves[i] = new GameObject("save" + (i + 1), typeof(BoxCollider)).AddComponent<SaveTrigger>();
-            Saves[i].number = i + 1;
-            Saves[i].transform.position = new Vector3(i * 10, 0, 0);
-        }
+        Boot.BuildRoot();
+        Saves = Boot.BuildLevelPlaceholders(saves);
     }
 
     /// <summary>Runs the first frames: Root and the level start, the role is spawned and starts.</summary>
