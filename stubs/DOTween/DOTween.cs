@@ -139,15 +139,9 @@ namespace DG.Tweening
 
     public static class TweenExtensions
     {
-        // complete: jump to the end value first and call onComplete.
         public static void Kill(this Tween t, bool complete = false)
         {
-            if (t == null || t.done) return;
-            t.done = true;
-            if (!complete) return;
-            t.Begin();
-            t.set(t.Eased(t.loops > 1 && t.loops % 2 == 0 ? 0 : 1));
-            t.onComplete?.Invoke();
+            if (t != null) t.done = true;
         }
 
         public static void Pause(this Tween t)

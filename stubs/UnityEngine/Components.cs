@@ -52,8 +52,7 @@ namespace UnityEngine
         public bool isKinematic { get; set; }
         public bool useGravity { get; set; } = true;
         public Vector3 velocity { get; set; }
-        public float mass { get; } = 1;
-        public void AddForce(Vector3 force, ForceMode mode = ForceMode.Force) => velocity += force / Math.Max(mass, 1e-3f);
+        public void AddForce(Vector3 force, ForceMode mode = ForceMode.Force) => velocity += force;
         public void AddExplosionForce(float force, Vector3 position, float radius, float upwards = 0, ForceMode mode = ForceMode.Force) =>
             AddForce((transform.position - position).normalized * force, mode);
         public void AddForceAtPosition(Vector3 force, Vector3 position, ForceMode mode = ForceMode.Force) => AddForce(force, mode);

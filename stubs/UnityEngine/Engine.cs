@@ -93,22 +93,18 @@ namespace UnityEngine
         public static float deltaTime { get; private set; }
         public static float unscaledDeltaTime { get; private set; }
         public static float time { get; private set; }
-        public static float unscaledTime { get; private set; }
         public static float realtimeSinceStartup { get; private set; }
         internal static void Advance(float step)
         {
             unscaledDeltaTime = step; deltaTime = step * timeScale;
-            time += deltaTime; unscaledTime += step; realtimeSinceStartup += step;
+            time += deltaTime; realtimeSinceStartup += step;
         }
-        internal static void ResetClock() { timeScale = 1; deltaTime = unscaledDeltaTime = time = unscaledTime = realtimeSinceStartup = 0; }
+        internal static void ResetClock() { timeScale = 1; deltaTime = unscaledDeltaTime = time = realtimeSinceStartup = 0; }
     }
 
-    public enum TouchPhase { Began }
     public partial struct Touch
     {
-        public int fingerId;
         public Vector2 position;
-        public TouchPhase phase;
     }
 
     public static partial class Input
@@ -117,7 +113,7 @@ namespace UnityEngine
         public static Vector3 mousePosition { get; } = new Vector3(Screen.width / 2f, Screen.height / 2f);
         public static bool GetMouseButtonDown(int button) => button == 0 && tapThisFrame;
         public static int touchCount => tapThisFrame ? 1 : 0;
-        public static Touch GetTouch(int index) => new Touch { fingerId = 0, position = mousePosition, phase = TouchPhase.Began };
+        public static Touch GetTouch(int index) => new Touch { position = mousePosition };
     }
 
     public static partial class Screen

@@ -30,7 +30,7 @@ namespace UnityEngine
             get
             {
                 if (root != null) return root;
-                foreach (var start in new[] { Environment.GetEnvironmentVariable("GAME_RESOURCES"), Directory.GetCurrentDirectory(), AppContext.BaseDirectory })
+                foreach (var start in new[] { Directory.GetCurrentDirectory(), AppContext.BaseDirectory })
                     for (var d = start == null ? null : new DirectoryInfo(start); d != null; d = d.Parent)
                     {
                         if (d.Name == "Resources" && File.Exists(Path.Combine(d.Parent?.FullName ?? "", "Game.csproj"))) return root = d.FullName;

@@ -12,7 +12,6 @@ namespace UnityEngine
     public partial class CanvasGroup : Behaviour
     {
         public float alpha { get; set; } = 1;
-        public bool blocksRaycasts { get; } = true;
     }
     public partial class Canvas : Behaviour { }
 }
@@ -39,7 +38,6 @@ namespace UnityEngine.EventSystems
     public partial struct RaycastResult
     {
         public GameObject gameObject { get; set; }
-        public int depth;
     }
 
     public partial class EventSystem : UIBehaviour
@@ -49,23 +47,14 @@ namespace UnityEngine.EventSystems
         void OnDisable() { if (current == this) current = null; }
 
         /// <summary>
-        /// The UI under the pointer: every active graphic that takes raycasts (no CanvasGroup above it
-        /// blocking them) whose rectangle, in world x/y, holds the position; the top-most drawn first.
+        /// The UI under the pointer: every active graphic whose rectangle, in world x/y, holds the
+        /// position; the top-most drawn first.
         /// </summary>
         public void RaycastAll(PointerEventData data, List<RaycastResult> results)
         {
             results.Clear();
-            var hits = Object.FindObjectsOfType<UI.Graphic>().Where(g => g.raycastTarget && Blocks(g.transform) && Contains(g.rectTransform, data.position));
-            foreach (var g in hits.Reverse()) results.Add(new RaycastResult { gameObject = g.gameObject, depth = results.Count });
-        }
-        static bool Blocks(Transform t)
-        {
-            for (; t != null; t = t.parent)
-            {
-                var cg = t.GetComponent<CanvasGroup>();
-                if (cg != null && cg.enabled && !cg.blocksRaycasts) return false;
-            }
-            return true;
+            var hits = Object.FindObjectsOfType<UI.Graphic>().Where(g => Contains(g.rectTransform, data.position));
+            foreach (var g in hits.Reverse()) results.Add(new RaycastResult { gameObject = g.gameObject });
         }
         static bool Contains(RectTransform rt, Vector2 p)
         {
@@ -104,7 +93,6 @@ namespace UnityEngine.UI
     {
         public Color color { get; set; } = Color.white;
         public Material material { get; set; }
-        public bool raycastTarget { get; set; } = true;
         public RectTransform rectTransform => transform as RectTransform;
     }
     public partial class MaskableGraphic : Graphic { }
@@ -125,8 +113,7 @@ namespace UnityEngine.UI
 
     public partial class Selectable : UIBehaviour
     {
-        public bool interactable { get; } = true;
-        public bool IsInteractable() => interactable && isActiveAndEnabled;
+        public bool IsInteractable() => isActiveAndEnabled;
     }
 
     public partial class Button : Selectable, IPointerClickHandler, ISubmitHandler

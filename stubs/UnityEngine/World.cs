@@ -133,8 +133,7 @@ namespace UnityEngine
             {
                 go.AddComponent<RectTransform>();
                 var rt = (RectTransform)go.transform;
-                rt.sizeDelta = srt.sizeDelta; rt.anchorMin = srt.anchorMin; rt.anchorMax = srt.anchorMax;
-                rt.pivot = srt.pivot; rt.offsetMin = srt.offsetMin; rt.offsetMax = srt.offsetMax;
+                rt.sizeDelta = srt.sizeDelta; rt.pivot = srt.pivot;
             }
             var t = go.transform;
             t.localPosition = src.transform.localPosition; t.localRotation = src.transform.localRotation; t.localScale = src.transform.localScale;

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
@@ -9,8 +8,6 @@ public static class TestBoot
 {
     public static void Start(Action save = null, float seconds = 0.5f)
     {
-        if (Environment.GetEnvironmentVariable("GAME_DATA_PATH") == null)
-            Environment.SetEnvironmentVariable("GAME_DATA_PATH", Path.Combine(Path.GetTempPath(), "game-tests"));
         Engine.Reset();
         PlayerPrefs.DeleteAll();
         save?.Invoke();

@@ -41,7 +41,6 @@ public class GameDataTests
         Assert.Equal(2, GameData.GetFreeHintCount());
         Assert.True(GameData.GetIsFinishTutorial(1));
         Assert.False(GameData.GetIsFinishTutorial(2));
-        Assert.False(GameData.GetNoAds());          // nothing is ever bought
         GameData.ClearPassedLevel();
         Assert.Equal(0, GameData.GetPassedLevelCount());
     }

@@ -25,28 +25,9 @@ public class LevelFlowTests
     }
 
     [Fact]
-    public void SkipLevelRecordsThePassAndTheBestLevel()
+    public void TheLastLevelIsTheCap()
     {
         TestBoot.Start();
-        UIAPI.SkipLevel();
-        Assert.Equal(1001, UserData.MaxPassLevel.GetInt());
-        Assert.Equal("1/1", UserData.NowLevelNode.GetValue());
-        Assert.Equal(1002, UserData.BestLevel.GetInt());
-        Engine.Run(1.2f);
-        Assert.Equal(1002, GameManager.LevelId);
-        Assert.Equal(1002, Root.CurentLevel());
-    }
-
-    [Fact]
-    public void ReplayKeepsLevelAndCheckpointAndTheLastLevelIsTheCap()
-    {
-        TestBoot.Start(() => { UserData.MaxPassLevel.SetValue(1004); UserData.NowLevelNode.SetValue("2/3"); });
-        UIAPI.ReplayLevel();
-        Engine.Run(2.2f);
-        Assert.Equal(1004, GameManager.LevelId);
-        Assert.Equal(2, GameManager.SaveID);
-        Assert.False(TestBoot.IsOpen(UIPanelType.KeepOutPanel));
-
         GameManager.LevelId = GameScene.maxlevel;
         UIAPI.NextLevel();
         Engine.Run(1.2f);

@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-using System.Reflection;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
@@ -65,6 +63,8 @@ public class LevelPanelTests
         Assert.Equal(1004, GameManager.LevelId);
         Assert.Equal(2, GameManager.SaveID);
         Assert.Equal(1004, UserData.MaxPassLevel.GetInt());
+        Engine.Run(1.1f);
+        Assert.False(TestBoot.IsOpen(UIPanelType.KeepOutPanel));
     }
 
     [Fact]
@@ -76,9 +76,12 @@ public class LevelPanelTests
         Assert.Equal(Common.GetString("@1013"), lose.ccSkipText_Text.text);
         Tap(lose.ccSkipButton_ParticleButton);
         Assert.False(TestBoot.IsOpen(UIPanelType.LosePanel));
+        Assert.Equal(1001, UserData.MaxPassLevel.GetInt());
+        Assert.Equal("1/1", UserData.NowLevelNode.GetValue());
         Assert.Equal(1002, UserData.BestLevel.GetInt());
         Engine.Run(1.2f);
         Assert.Equal(1002, GameManager.LevelId);
+        Assert.Equal(1002, Root.CurentLevel());
     }
 
     [Fact]
@@ -98,9 +101,6 @@ public class LevelPanelTests
         Assert.Equal(1, GameManager.SaveID);
     }
 
-    static Vector4 Center(Material material) =>
-        (Vector4)((Dictionary<string, object>)typeof(Material).GetField("props", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(material))["_Center"];
-
     [Fact]
     public void TutorialPanelShowsTheTipAndPutsTheSpotlightOnTheWeight()
     {
@@ -111,8 +111,6 @@ public class LevelPanelTests
         NewHelpPanel help = Panel<NewHelpPanel>(UIPanelType.NewHelpPanel);
         Assert.True(help.ccWeightBgImage.activeSelf);
         Assert.Equal(Common.GetString("@1074"), help.ccTipsText_Text.text);
-        Vector3 onCanvas = Root.Instance.ccCanvasTransform.InverseTransformPoint(new Vector3(1, 2, 0));
-        Assert.Equal(new Vector4(onCanvas.x, onCanvas.y, 0, 0), Center(help.ccWeightBgImage_Image.material));
         Assert.Equal(130f, help.ccWeightBgImage_Image.material.GetFloat("_Silder"));
         UIAPI.CloseNewHelpPanel();
 

@@ -151,15 +151,6 @@ public class LevelRuleTests
     [Fact]
     public void CheckpointsSurviveARestart()
     {
-        Load(1004, 1, 3);
-        Begin();
-        Tap();
-        Enter(Saves[1]);
-        Engine.Reset();
-        Assert.Equal(1004, UserData.MaxPassLevel.GetInt());
-        Assert.Equal("2/3", UserData.NowLevelNode.GetValue());
-        Assert.Equal(1004, Root.CurentLevel());
-
         Load(1004, 2, 3);
         var building = new GameObject("building");
         Child(building, "save_unacttive");

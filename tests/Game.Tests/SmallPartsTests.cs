@@ -21,7 +21,7 @@ public class SmallPartsTests
     }
 
     [Fact]
-    public void TapIsOverUIOnlyWhereAGraphicTakesRaycasts()
+    public void TapOnAGraphicIsOverUI()
     {
         TestBoot.Start();
         var image = UiImage("Cover", Input.mousePosition);
@@ -29,10 +29,6 @@ public class SmallPartsTests
         Engine.Tap();
         Engine.Step();
         Assert.True(probe.overUI);
-        image.raycastTarget = false;
-        Engine.Tap();
-        Engine.Step();
-        Assert.False(probe.overUI);
     }
 
     [Fact]

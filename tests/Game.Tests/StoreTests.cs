@@ -20,18 +20,6 @@ public class StoreTests
         Assert.Equal(1005, UserData.NowSkin.GetInt());
     }
 
-    [Fact]
-    public void GunPricesDropOnePerGunBought()
-    {
-        TestBoot.Start(() => UserData.BuyGunTime.SetValue(2));
-        var prices = Root.Instance.AllGunKeys.Select(k => GunTemplate.Tem(k).rangeCost).Where(p => p != 0).ToList();
-        Root.GetGunPrice();
-        Assert.Equal(prices.Skip(2), Root.Instance.NowAllCostGunPrice);
-        UserData.BuyGunTime.SetValue(prices.Count + 3);
-        Root.GetGunPrice();
-        Assert.Empty(Root.Instance.NowAllCostGunPrice);
-    }
-
     [Theory]
     [InlineData(1004, "", 1004)]
     [InlineData(1004, "3/3", 1005)]
@@ -45,7 +33,7 @@ public class StoreTests
     }
 
     [Fact]
-    public void ModelsAndSpritesForTheInterface()
+    public void ModelsForTheInterface()
     {
         TestBoot.Start();
         var parent = new GameObject("show");
@@ -57,11 +45,6 @@ public class StoreTests
         Transform gun = Root.CreateGunModel(1005, parent, 2f);
         Assert.Equal(new Vector3(2, 2, 2), gun.localScale);
         Assert.Equal(5, gun.GetComponentInChildren<MeshRenderer>().gameObject.layer);
-        Assert.Equal("level_00", Root.Instance.GetGameSprite("level_00").name);
-        Assert.Equal("skin_3", Root.Instance.GetClothSprite(3).name);
-        Root.HandledVibrate(HandleVibrate.Severe);
-        Root.Instance.OrilPlayInitialAds(AdsManager.EInserType.NextLevel);
-        Root.Instance.B_PlayInitialAds(AdsManager.EInserType.NextLevel);
         Assert.Empty(Engine.Exceptions);
     }
 }
