@@ -61,7 +61,8 @@ public static class Boot
         root.AddComponent<Root>();
     }
 
-    public static void BuildLevelPlaceholders(Scene scene) => BuildLevelPlaceholders(2);
+    /// <summary>The checkpoints reach one past the one being resumed (GameManager.SaveID).</summary>
+    public static void BuildLevelPlaceholders(Scene scene) => BuildLevelPlaceholders(Math.Max(2, GameManager.SaveID + 1));
 
     /// <summary>The blank placeholders GameManager.Start needs: itself, a main camera with
     /// CameraEffect, "shop" and the checkpoints 10 apart (the role appears at the saved one).</summary>

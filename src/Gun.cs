@@ -73,7 +73,8 @@ public class Gun : MonoBehaviour
         if (IsEnemy) pos += EnemyShootTrigger.NowOff;
         Bullet bullet = Instantiate(ResManager.Inst.bullet, pos, shoot.rotation).GetComponent<Bullet>();
         bullet.damage = temp.damage;
-        bullet.killGroup = killGroup;
+        //连发途中第一个敌人死了，后面的子弹跟随当前可杀的组
+        bullet.killGroup = killGroup == 0 ? GameManager.Inst.cankillEnemyGroup : killGroup;
         bullet.CanKill = cankill;
         bullet.IsEnmey = IsEnemy;
         //激光枪的火花

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using DG.Tweening;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -63,6 +64,7 @@ public class GunShopPanel : UIBase
     public static bool BoardWaverTran;
     //0 金币购买 1 免费 2 超级枪
     private List<GunShopItem> items = new List<GunShopItem>();
+    private Tweener goldTweener;
 
     public override void Init()
     {
@@ -73,6 +75,18 @@ public class GunShopPanel : UIBase
             item.ChangeScale();
             items.Add(item);
         }
+        SingletonTemplate<EventManager>.Instance.AddListener("BUG_GUN_GOLD_MINUS", GoldMinus);
+    }
+
+    //买枪花掉的金币
+    private void GoldMinus(params object[] pram)
+    {
+        MyDotween.GoldChange(ref goldTweener, Root.LastLevelGold, 0.5f, null);
+    }
+
+    private void OnDestroy()
+    {
+        SingletonTemplate<EventManager>.Instance.RemoveListener("BUG_GUN_GOLD_MINUS", GoldMinus);
     }
 
     public override void TextInit()

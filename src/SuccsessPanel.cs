@@ -1,3 +1,4 @@
+using DG.Tweening;
 using UnityEngine.UI;
 
 /// <summary>
@@ -5,6 +6,7 @@ using UnityEngine.UI;
 /// </summary>
 public class SuccsessPanel : UIBase
 {
+    private Tweener goldTweener;
     private Text mGoldText_Text;
     public Text ccGoldText_Text
     {
@@ -55,6 +57,7 @@ public class SuccsessPanel : UIBase
     public override void BeforeOpen()
     {
         ccGoldText_Text.text = "+" + GameManager.AddGold;
+        MyDotween.GoldChange(ref goldTweener, UserData.Gold.GetInt(), 0.5f, null);
     }
 
     void Next()

@@ -49,6 +49,18 @@ public class BootTests
     }
 
     [Fact]
+    public void HostLevelHoldsTheSavedCheckpoint()
+    {
+        Boot.BuildLevel = Boot.BuildLevelPlaceholders;
+        try
+        {
+            TestBoot.Start(() => { UserData.MaxPassLevel.SetValue(1004); UserData.NowLevelNode.SetValue("3/4"); }, 1.5f);
+            Assert.Equal(20f, Assert.Single(UnityEngine.Object.FindObjectsOfType<Role>()).transform.position.x);
+        }
+        finally { Boot.BuildLevel = null; }
+    }
+
+    [Fact]
     public void PanelsLoadOnceUnderTheirLayerAndCloseOnlyWhenOpen()
     {
         TestBoot.Start();

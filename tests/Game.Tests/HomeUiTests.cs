@@ -69,6 +69,9 @@ public class HomeUiTests
         Assert.Equal(new[] { "level_01", "level_01", "level_01", "level_01", "level_01", "level_doing" }, sprites.Take(6));
         for (int i = 6; i < items.Length; i++)
             Assert.Equal(LevelTemplate.Tem(1001 + i).IsBoss ? "level_boss00" : "level_00", sprites[i]);
+        string[] signs = items.Select(i => i.transform.GetChild(0).GetComponent<Image>().sprite.name).ToArray();
+        Assert.All(signs.Take(5), s => Assert.Equal("sign_passed", s));
+        Assert.All(signs.Skip(5), s => Assert.Equal("sign_boss", s));
         Assert.False(HomePanel.instance.ccNoNewLevelText_Text.gameObject.activeSelf);
         UIAPI.TapTostart();
         Assert.False(TestBoot.IsOpen(UIPanelType.HomePanel));

@@ -47,6 +47,25 @@ public class LevelRuleTests
         Assert.Empty(Engine.Exceptions);
     }
 
+    // A burst keeps shooting after its first bullet kills the level's first enemy: the rest join that group.
+    [Fact]
+    public void BurstAfterTheFirstKillJoinsItsGroup()
+    {
+        Load(1002);
+        UserData.NowGun.SetValue(1013);      // 4 bullets a shot
+        var first = Person<Enemy>(5, 1);
+        var second = Person<Enemy>(6, 1);
+        var role = Begin();
+        Tap();
+        Hit(Fire(role), Body(first));
+        Engine.Run(0.4f);
+        Assert.Equal(GunTemplate.Tem(1013).eachum, Bullets().Length);
+        Assert.All(Bullets(), b => Assert.Equal(1, b.killGroup));
+        Hit(Bullets().Last(), Body(second));
+        Assert.True(second.IsDead);
+        Assert.Empty(Engine.Exceptions);
+    }
+
     // Boss damage: GunTemplate damage off the level's boss HP, the bar follows, one bullet hurts once, a hurt boss holds fire.
     [Fact]
     public void BossTakesGunDamageOncePerBullet()

@@ -282,6 +282,8 @@ public class LevelTests
         Engine.Run(2f);
         Assert.True(IsOpen(UIPanelType.SuccsessPanel));
         Assert.Equal(1f, Time.timeScale);
+        Engine.Run(0.6f);
+        Assert.Equal("125", MoneyPanel.instance.ccMoneyText_Text.text);   // the coins counted up to the new gold
 
         Load(1002, 1, 2);
         Object.DestroyImmediate(GameObject.Find("shop"));

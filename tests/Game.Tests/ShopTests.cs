@@ -46,6 +46,8 @@ public class ShopTests
         Assert.Equal(bought ? 1 : 0, UserData.BuyGunTime.GetInt());
         Assert.Equal(!bought, items[0].ccViewTipsText.activeSelf);
         Assert.Equal(Common.GetString("@1031"), items[0].ccViewTipsText_Text.text);
+        Engine.Run(0.6f);
+        Assert.Equal(UserData.Gold.GetValue(), MoneyPanel.instance.ccMoneyText_Text.text);   // the coins follow the purchase
         Tap(Panel<GunShopPanel>(UIPanelType.GunShopPanel).ccLeaveButton_ParticleButton);
         Assert.True(IsOpen(UIPanelType.SuccsessPanel));
         Assert.False(IsOpen(UIPanelType.GunShopPanel));
