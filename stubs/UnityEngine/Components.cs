@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine: rendering, animation, physics, particles, cameras and audio components.
-// They keep their fields and draw, simulate or play nothing.
+// They keep their fields and draw, simulate or play nothing; only rays meet the colliders' shapes.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -41,10 +41,71 @@ namespace UnityEngine
     {
         public bool enabled { get; set; } = true;
         public bool isTrigger { get; set; }
+
+        /// <summary>How far along the ray (unit direction, world space) it enters this shape, with the
+        /// normal there; none when it misses or starts inside, as Unity's rays do.</summary>
+        internal virtual float? Enter(Ray ray, out Vector3 normal) => EnterBox(ray, Vector3.zero, Vector3.one, out normal);
+
+        /// <summary>The box (centre, size) in the collider's own space, placed by its transform.</summary>
+        protected float? EnterBox(Ray ray, Vector3 center, Vector3 size, out Vector3 normal)
+        {
+            normal = Vector3.zero;
+            Vector3 o = transform.InverseTransformPoint(ray.origin) - center;
+            Vector3 d = transform.InverseTransformPoint(ray.origin + ray.direction) - center - o;
+            float[] os = { o.x, o.y, o.z }, ds = { d.x, d.y, d.z }, half = { size.x / 2, size.y / 2, size.z / 2 };
+            float enter = float.NegativeInfinity, exit = float.PositiveInfinity;
+            int axis = 0;
+            for (int i = 0; i < 3; i++)
+            {
+                if (Math.Abs(ds[i]) < 1e-9f)
+                {
+                    if (Math.Abs(os[i]) > half[i]) return null;
+                    continue;
+                }
+                float a = (-half[i] - os[i]) / ds[i], b = (half[i] - os[i]) / ds[i];
+                if (a > b) (a, b) = (b, a);
+                if (a > enter) { enter = a; axis = i; }
+                exit = Math.Min(exit, b);
+            }
+            if (enter < 0 || enter > exit) return null;
+            var n = new float[3];
+            n[axis] = ds[axis] > 0 ? -1 : 1;
+            Vector3 s = transform.lossyScale;
+            normal = (transform.rotation * new Vector3(n[0] / s.x, n[1] / s.y, n[2] / s.z)).normalized;
+            return enter;
+        }
     }
-    public partial class BoxCollider : Collider { }
-    public partial class SphereCollider : Collider { }
-    public partial class CapsuleCollider : Collider { }
+    public partial class BoxCollider : Collider
+    {
+        public Vector3 center { get; set; }
+        public Vector3 size { get; set; } = Vector3.one;
+        internal override float? Enter(Ray ray, out Vector3 normal) => EnterBox(ray, center, size, out normal);
+    }
+    public partial class SphereCollider : Collider
+    {
+        public Vector3 center { get; set; }
+        public float radius { get; set; } = 0.5f;
+        internal override float? Enter(Ray ray, out Vector3 normal)
+        {
+            normal = Vector3.zero;
+            Vector3 s = transform.lossyScale, c = transform.TransformPoint(center), o = ray.origin - c;
+            float r = radius * Math.Max(Math.Abs(s.x), Math.Max(Math.Abs(s.y), Math.Abs(s.z)));
+            float b = Vector3.Dot(o, ray.direction), q = o.sqrMagnitude - r * r, disc = b * b - q;
+            if (q <= 0 || b > 0 || disc < 0) return null;
+            float t = -b - (float)Math.Sqrt(disc);
+            normal = (ray.origin + ray.direction * t - c).normalized;
+            return t;
+        }
+    }
+    /// <summary>A capsule along y, taken as the box around it.</summary>
+    public partial class CapsuleCollider : Collider
+    {
+        public Vector3 center { get; set; }
+        public float radius { get; set; } = 0.5f;
+        public float height { get; set; } = 2;
+        internal override float? Enter(Ray ray, out Vector3 normal) =>
+            EnterBox(ray, center, new Vector3(2 * radius, Math.Max(height, 2 * radius), 2 * radius), out normal);
+    }
 
     public enum ForceMode { Force }
     public partial class Rigidbody : Component
@@ -66,6 +127,8 @@ namespace UnityEngine
     }
     public partial class CharacterController : Collider
     {
+        /// <summary>Its capsule (radius 0.5, height 2, centred on the object), taken as the box around it.</summary>
+        internal override float? Enter(Ray ray, out Vector3 normal) => EnterBox(ray, Vector3.zero, new Vector3(1, 2, 1), out normal);
         public bool isGrounded { get; set; }
         public CollisionFlags Move(Vector3 motion) { transform.position += motion; return CollisionFlags.None; }
     }
@@ -78,9 +141,11 @@ namespace UnityEngine
     }
     public partial struct RaycastHit
     {
-        public Vector3 point { get; }
-        public Vector3 normal { get; }
-        public Collider collider { get; }
+        public Vector3 point { get; internal set; }
+        public Vector3 normal { get; internal set; }
+        public float distance { get; internal set; }
+        public Collider collider { get; internal set; }
+        public Transform transform => collider?.transform;
     }
     public partial struct Ray
     {
@@ -88,10 +153,24 @@ namespace UnityEngine
         public Ray(Vector3 origin, Vector3 direction) { this.origin = origin; this.direction = direction.normalized; }
     }
 
-    /// <summary>No physics simulation runs here: rays find nothing.</summary>
+    /// <summary>No physics simulation runs here; a ray meets the nearest active, enabled collider of
+    /// the mask's layers within maxDistance.</summary>
     public static partial class Physics
     {
-        public static bool Raycast(Ray ray, out RaycastHit hit, float maxDistance, int layerMask) { hit = default; return false; }
+        public static bool Raycast(Ray ray, out RaycastHit hit, float maxDistance, int layerMask)
+        {
+            hit = default;
+            bool found = false;
+            foreach (var c in Object.FindObjectsOfType<Collider>())
+            {
+                if (!c.enabled || (layerMask & (1 << c.gameObject.layer)) == 0) continue;
+                float? t = c.Enter(ray, out Vector3 normal);
+                if (t == null || t > maxDistance || found && t >= hit.distance) continue;
+                hit = new RaycastHit { point = ray.origin + ray.direction * t.Value, normal = normal, distance = t.Value, collider = c };
+                found = true;
+            }
+            return found;
+        }
     }
 
     public partial class ParticleSystem : Component

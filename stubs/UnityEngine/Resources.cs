@@ -171,10 +171,11 @@ namespace UnityEngine
             if (type == typeof(string)) return v.GetString();
             if (type == typeof(bool)) return v.GetBoolean();
             if (type == typeof(int)) return v.GetInt32();
-            if (type == typeof(Vector2) || type == typeof(Color))
+            if (type == typeof(Vector2) || type == typeof(Vector3) || type == typeof(Color))
             {
                 var n = v.EnumerateArray().Select(e => e.GetSingle()).ToArray();
                 if (type == typeof(Color)) return new Color(n[0], n[1], n[2], n.Length > 3 ? n[3] : 1);
+                if (type == typeof(Vector3)) return new Vector3(n[0], n[1], n[2]);
                 return new Vector2(n[0], n[1]);
             }
             if (typeof(Object).IsAssignableFrom(type))

@@ -145,24 +145,38 @@ public class LevelRuleTests
         Assert.Empty(Engine.Exceptions);
     }
 
-    // Steel plate: it turns a bullet only where a ray finds the plate (the stand-in's never do), so the bullet flies on;
-    // terrain stops it with a spark, a laser gun's own (Particles/alltrail/ao1/S_<gun>).
+    // Job 8 by the bullet's ray from the aim along its flight: a steel plate off the path lets it fly on, one on the
+    // path reflects it with a laser gun's own spark (Particles/alltrail/ao1/S_<gun>); the weight on the path stops it;
+    // terrain stops it.
     [Fact]
-    public void SteelPlateLetsTheBulletFlyAndTerrainStopsIt()
+    public void BulletRaysReflectOffAPlateAndStopAtTheWeight()
     {
         Load(1002);
         UserData.NowGun.SetValue(1021);
         var role = Begin();
         Tap();
+        Engine.Run(0.5f);                    // turned to run right: the muzzles fire along the run
         var bullet = Fire(role);
-        Vector3 velocity = bullet.GetComponent<Rigidbody>().velocity;
-        Hit(bullet, Thing("plate", "steelPlate"));
-        Assert.True(bullet.gameObject.activeSelf);
-        Assert.Equal(velocity, bullet.GetComponent<Rigidbody>().velocity);
+        var rigi = bullet.GetComponent<Rigidbody>();
+        Assert.True(rigi.velocity.x > 29);
+        Vector3 aim = Pistol.Inst.transform.position;
+        var plate = Thing("plate", "steelPlate");
+        plate.transform.position = aim + new Vector3(2, 3, 0);
+        Hit(bullet, plate);
+        Assert.True(rigi.velocity.x > 29);
+        plate.transform.position = aim + new Vector3(2, 0, 0);
+        Hit(bullet, plate);
+        Assert.True(rigi.velocity.x < -29);
+        Assert.Equal(aim.x + 1.5f, bullet.transform.position.x, 2);
+        Assert.True(Object.FindObjectsOfType<ParticleSystem>().Single(p => p.name.StartsWith("S_1021")).isPlaying);
         Hit(bullet, Thing("wall", "Terrain"));
         Assert.False(bullet.gameObject.activeSelf);
-        var spark = Object.FindObjectsOfType<ParticleSystem>().Single(p => p.name.StartsWith("S_1021"));
-        Assert.True(spark.isPlaying);
+
+        var second = Fire(role);
+        var weight = Thing("weight", "weightdrop");
+        weight.transform.position = Pistol.Inst.transform.position + new Vector3(2, 0, 0);
+        Hit(second, weight);
+        Assert.False(second.gameObject.activeSelf);
         Assert.Empty(Engine.Exceptions);
     }
 

@@ -215,8 +215,10 @@ public class LevelTests
         sender.topEffect = Child(sender.gameObject, "effect");
         sender.green1 = sender.green2 = Child(sender.gameObject, "green").transform;
         sender.red1 = sender.red2 = Child(sender.gameObject, "red").transform;
+        sender.Group = 2;
         var role = Begin();
         Tap();
+        Engine.Run(0.5f);                    // turned to run right: the muzzles fire along the run
         role.Shoot();
         Engine.Step();
         var bullet = Bullets()[0];
@@ -236,14 +238,16 @@ public class LevelTests
         Assert.Equal(under.transform.position.y, drop.weight.position.y);
 
         role.Shoot();                        // group 1 is down: a new bullet for group 2
-        Engine.Step();
-        Hit(Bullets().Single(b => b.killGroup == 2), Body(sub));
+        Engine.Steps(2);
+        var second = Bullets().Single(b => b.killGroup == 2);
+        sender.transform.position = Pistol.Inst.transform.position + new Vector3(2, 0, 0);
+        Hit(second, Body(sub));
         Assert.False(sub.gameObject.activeSelf);
         Assert.True(real.IsDead);
 
-        Hit(bullet, sender.GetComponent<Collider>());   // the stand-in's rays find nothing: no arrows sent
         Assert.False(sender.Top.enabled);
-        sender.Send(2);
+        Hit(second, sender.GetComponent<Collider>());   // the sender on the bullet's path sends its arrow
+        Assert.False(second.gameObject.activeSelf);
         Engine.Step();
         Assert.True(sender.topEffect.activeSelf);
         Assert.Equal(2, sender.Top.killGroup);
@@ -255,7 +259,7 @@ public class LevelTests
         Hit(sender.Top, ground);
         Assert.False(sender.Top.effect.activeSelf);
         Assert.True(sender.Top.GetComponent<Rigidbody>().useGravity);
-        Assert.Equal(1, Named("spark"));
+        Assert.Equal(2, Named("spark"));            // the sender's and the arrow's
 
         Object.Instantiate(ResManager.Inst.shell).SendMessage("OnCollisionEnter", new Collision { collider = ground });
         Assert.Contains(Object.FindObjectsOfType<AudioSource>(), a => a.clip?.name == "shell_fall" && a.isPlaying);
@@ -359,31 +363,37 @@ public class LevelTests
         Assert.Empty(Engine.Exceptions);
     }
 
-    // Job 12: the level 1001 tutorial pauses the game under NewHelpPanel; the next tap shoots, resumes, closes it, saves NewHelp1.
-    [Fact]
-    public void TutorialWaitsForTheTap()
+    // Job 12: the aim ray meeting an enemy (1001) or the weight's rope (1020) opens the tutorial with the game
+    // paused; the next tap shoots, resumes, closes it and saves the flag.
+    [Theory]
+    [InlineData(1001)]
+    [InlineData(1020)]
+    public void TutorialOpensWhenTheAimMeetsItsTargetAndWaitsForTheTap(int level)
     {
-        Load(1001);
+        Load(level);
+        if (level == 1001) Person<Enemy>(2.5f);
+        else
+        {
+            var rope = new GameObject("rope", typeof(BoxCollider)) { layer = LayerMask.NameToLayer("weightdropTurnOff") };
+            rope.transform.position = new Vector3(2.5f, 0, 0);
+            Child(rope, "baokai");
+        }
         var ray = Trigger<RayTrigger>(1);
         ray.IsNeedEnd = false;
         var run = Action(0, Act.Run, ray);
         var role = Begin();
-        Assert.True(GameManager.Inst.IsShowNewHelp1);
         Tap();
         Enter(run);
         Enter(ray);
-        // Pistol opens the help when its aim ray meets a body; the stand-in's rays find nothing, so do its part.
-        typeof(Pistol).GetField("IsShowNewHelp", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(Pistol.Inst, true);
-        UIAPI.StopGame(true);
-        UIAPI.OpenNewHelpPanel(NewHelpType.Nomal);
-        Engine.Run(0.5f);
-        Assert.Equal(0f, Time.timeScale);
+        Engine.Run(0.5f);                    // the role turns to run right, its aim along the run
         Assert.True(IsOpen(UIPanelType.NewHelpPanel));
+        Assert.Equal(0f, Time.timeScale);
+        var help = (NewHelpPanel)SingletonTemplate<UIManager>.Instance.GetUIPanel(UIPanelType.NewHelpPanel);
+        Assert.Equal(level == 1020, help.ccWeightBgImage.activeSelf);
         Tap();
         Assert.Equal(1f, Time.timeScale);
         Assert.False(IsOpen(UIPanelType.NewHelpPanel));
-        Assert.Equal(1, UserData.NewHelp1.GetInt());
-        Assert.False(GameManager.Inst.IsShowNewHelp1);
+        Assert.Equal(1, (level == 1001 ? UserData.NewHelp1 : UserData.NewHelp20).GetInt());
         Assert.Equal(GunTemplate.Tem(1001).magazine - 1, Gun.bulletNum);
         Assert.Empty(Engine.Exceptions);
     }
