@@ -31,7 +31,7 @@ namespace UnityEngine
             {
                 if (root != null) return root;
                 foreach (var start in new[] { Directory.GetCurrentDirectory(), AppContext.BaseDirectory })
-                    for (var d = start == null ? null : new DirectoryInfo(start); d != null; d = d.Parent)
+                    for (var d = new DirectoryInfo(start); d != null; d = d.Parent)
                     {
                         if (d.Name == "Resources" && File.Exists(Path.Combine(d.Parent?.FullName ?? "", "Game.csproj"))) return root = d.FullName;
                         var r = Path.Combine(d.FullName, "Resources");
