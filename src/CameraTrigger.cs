@@ -34,10 +34,10 @@ public class CameraTrigger : TriggerBase
     {
         if (IsTrigger)
             return;
-        IsTrigger = true;
         Role role = other.GetComponent<Role>();
         if (role == null || !role.CanTrigger(this))
             return;
+        IsTrigger = true;
         if (IsUseBuilt)
         {
         }

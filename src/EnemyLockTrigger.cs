@@ -9,10 +9,10 @@ public class EnemyLockTrigger : TriggerBase
 	{
         if (IsTrigger)
             return;
-        IsTrigger = true;
         Role role = other.GetComponent<Role>();
         if (role == null || !role.CanTrigger(this))
             return;
+        IsTrigger = true;
         foreach (var item in List)
 		{
             if (item == null)

@@ -20,10 +20,10 @@ public class EnemyShootTrigger : TriggerBase
 	{
         if (IsTrigger)
             return;
-        IsTrigger = true;
         Role role = other.GetComponent<Role>();
         if (role == null || !role.CanTrigger(this))
             return;
+        IsTrigger = true;
 		NowOff.x = OffX;
         NowOff.y = OffY;
         foreach (var item in List)

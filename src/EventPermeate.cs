@@ -27,9 +27,6 @@ public class EventPermeate : MonoBehaviour, IPointerClickHandler, IPointerDownHa
 
     public void OnPointerClick(PointerEventData eventData)
     {
-        // A click is passed on twice, first as a submit and then as a pointer click, so a target
-        // that handles both receives both.
-        PassEvent(eventData, ExecuteEvents.submitHandler);
         PassEvent(eventData, ExecuteEvents.pointerClickHandler);
     }
 

@@ -34,6 +34,8 @@ public class Pistol : MonoBehaviour
     Tweener tween;
 
     private int index;
+    // Reflections stop here: plates facing each other would bounce the aim line forever.
+    private const int MaxLinePoints = 200;
 
     void Start()
     {
@@ -173,7 +175,7 @@ public class Pistol : MonoBehaviour
         Debug.DrawRay(start, direction, Color.blue);
         if (Physics.Raycast(ray, out hit, rayLen, CanRay))
         {
-            if (hit.collider.gameObject.layer == steelPlate)
+            if (hit.collider.gameObject.layer == steelPlate && index < MaxLinePoints)
             {
                 SetPosition(index, hit.point);
                 index++;
@@ -220,10 +222,10 @@ public class Pistol : MonoBehaviour
         else
         {
             Vector3 fromPos = line.GetPosition(_index - 1);
-            for (float ai = 0.05f; ai <= 1; ai += 0.05f)
+            for (int step = 1; step <= 20; step++)
             {
                 line.positionCount = _index + 1;
-                line.SetPosition(_index, Vector3.Lerp(fromPos, pos, ai));
+                line.SetPosition(_index, Vector3.Lerp(fromPos, pos, step * 0.05f));
                 _index++;
                 index++;
             }

@@ -24,12 +24,12 @@ public class RayTrigger : TriggerBase
         {
             return;
         }
-        IsTrigger = true;
         Role role = other.GetComponent<Role>();
         if (role == null || !role.CanTrigger(this))
         {
             return;
         }
+        IsTrigger = true;
         if (!IsNeedEnd)
         {
             Pistol.Show(startAngle);

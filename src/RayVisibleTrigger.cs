@@ -12,12 +12,12 @@ public class RayVisibleTrigger : TriggerBase
         {
             return;
         }
-        IsTrigger = true;
         Role role = other.GetComponent<Role>();
         if (role == null || !role.CanTrigger(this))
         {
             return;
         }
+        IsTrigger = true;
         Pistol.SetVisible(RayVisible);
     }
 }

@@ -23,9 +23,9 @@ public class SaveTrigger : TriggerBase
     private void OnTriggerStay(Collider other)
     {
         if (IsTrigger) return;
-        IsTrigger = true;
         Role role = other.GetComponent<Role>();
         if (role == null) return;
+        IsTrigger = true;
         if (saveBuilding != null && GameManager.SaveID != number)
         {
             saveBuilding.transform.Find("save_unacttive").gameObject.SetActive(false);
@@ -57,7 +57,7 @@ public class SaveTrigger : TriggerBase
                 UserData.BestLevel.SetValue(nowLevel, true);
             }
             if (!GameManager.IsEdit)
-                RenveVanHelper.LevelEnd(RenveVanHelper.LevelEndType.Success, GameManager.AddGold,number-1);
+                RenveVanHelper.LevelEnd(RenveVanHelper.LevelEndType.Success, GameManager.AddGold,number);
         }
         if (shop != null)
         {

@@ -10,9 +10,9 @@ public class TimeTrigger : TriggerBase
         if (GameManager.Inst.GameOver) return;
         if (Role.Inst.KillHostage) return;
         if (Role.Inst.KillAllThisGroup) return;
-        IsTrigger = true;
         Role role = other.GetComponent<Role>();
         if (role == null || !role.CanTrigger(this)) return;
+        IsTrigger = true;
         UIAPI.SetTimeScale(TimeScale);
     }
 }

@@ -74,6 +74,9 @@ static class LevelFixture
     public static void Enter(Component trigger) =>
         trigger.SendMessage("OnTriggerStay", Role.Inst.GetComponent<CharacterController>());
 
+    /// <summary>Something other than the role touches the trigger first.</summary>
+    public static void Touch(Component trigger, Collider other) => trigger.SendMessage("OnTriggerStay", other);
+
     /// <summary>A bullet's trigger touches the collider.</summary>
     public static void Hit(Bullet bullet, Collider other) => bullet.SendMessage("OnTriggerEnter", other);
 

@@ -147,7 +147,7 @@ public class LevelRuleTests
 
     // Job 8 by the bullet's ray from the aim along its flight: a steel plate off the path lets it fly on, one on the
     // path reflects it with a laser gun's own spark (Particles/alltrail/ao1/S_<gun>); the weight on the path stops it;
-    // terrain stops it.
+    // terrain stops it. The aim line reflects too, a bounded number of times between plates that face each other.
     [Fact]
     public void BulletRaysReflectOffAPlateAndStopAtTheWeight()
     {
@@ -171,6 +171,12 @@ public class LevelRuleTests
         Assert.True(Object.FindObjectsOfType<ParticleSystem>().Single(p => p.name.StartsWith("S_1021")).isPlaying);
         Hit(bullet, Thing("wall", "Terrain"));
         Assert.False(bullet.gameObject.activeSelf);
+        Thing("back", "steelPlate").transform.position = aim - new Vector3(1, 0, 0);
+        Pistol.Show(0);
+        Engine.Step();
+        var line = Pistol.Inst.GetComponent<LineRenderer>();
+        Assert.InRange(line.positionCount, 200, 240);
+        Assert.Equal(aim.x - 0.5f, Enumerable.Range(0, line.positionCount).Min(i => line.GetPosition(i).x), 2);
 
         var second = Fire(role);
         var weight = Thing("weight", "weightdrop");

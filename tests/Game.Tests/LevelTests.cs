@@ -75,7 +75,8 @@ public class LevelTests
         Assert.Empty(Engine.Exceptions);
     }
 
-    // Job 5: run speed, slow motion and its recovery, a jump along its curve, the camera following, near-camera layers.
+    // Job 5: run speed, slow motion and its recovery, a jump along its curve, the camera following and its trigger,
+    // near-camera layers; an enemy touching a trigger first leaves it to the role.
     [Fact]
     public void RoleRunsJumpsAndTheCameraFollows()
     {
@@ -91,6 +92,9 @@ public class LevelTests
         jump.end = new GameObject("end").transform;
         jump.end.position = new Vector3(6, 0, 0);
         jump.SpeedPer = 2;
+        var cam = Trigger<CameraTrigger>(7);
+        cam.Z = 2;
+        jump.LimitTrigger.Add(cam);
         jump.CurvePosition = new AnimationCurve(new Keyframe(0, 0), new Keyframe(0.5f, 1), new Keyframe(1, 0));
         var role = Begin();
         Tap();
@@ -100,6 +104,7 @@ public class LevelTests
         Engine.Run(0.5f);
         Assert.InRange(role.transform.position.x, 1.4f, 1.6f);
         Assert.True(Camera.main.transform.position.x > camX);
+        Touch(slow, Body(enemy));
         Enter(slow);
         Assert.Equal(0.5f, Time.timeScale);
         UIAPI.LaterBackTime();
@@ -115,6 +120,11 @@ public class LevelTests
         Engine.Run(0.6f);
         Assert.Null(Role.nowActionTrigger);
         Assert.Equal((int)Act.EndJump, Type(role));
+        Touch(cam, Body(enemy));
+        Enter(cam);
+        float camZ = Camera.main.transform.position.z;
+        Engine.Run(0.1f);
+        Assert.Equal(camZ + 0.2f, Camera.main.transform.position.z, 2);
         Assert.True(ActionTrigger.IsJump(Act.TestAction10));
         Assert.Equal(LayerMask.NameToLayer("NearCamera"), enemy.GetComponentInChildren<SkinnedMeshRenderer>().gameObject.layer);
         Assert.Equal(LayerMask.NameToLayer("NearCamera"), enemy.shootGun.GetComponentInChildren<MeshRenderer>().gameObject.layer);
@@ -168,6 +178,7 @@ public class LevelTests
         Assert.False(line.enabled);
         Assert.Empty(Bullets());
         Enter(run);
+        Touch(ray, run.GetComponent<Collider>());
         Enter(ray);
         Assert.True(line.enabled);
         Tap();
@@ -317,6 +328,8 @@ public class LevelTests
         var role = Begin();
         Tap();
         Enter(run);
+        Touch(aim, Body(enemy));
+        Touch(fire, Body(enemy));
         Enter(aim);
         Assert.Equal((int)Enemy.EnemyShootAcitonType.Shoot7, Type(enemy));
         Vector3 muzzle = enemy.shootGun.shoot.position;
@@ -342,9 +355,10 @@ public class LevelTests
         Child(building, "save_unacttive");
         Child(building, "save_active").SetActive(false);
         Saves[1].saveBuilding = building;
-        Person<Enemy>(5);
+        var enemy = Person<Enemy>(5);
         var role = Begin();
         Tap();
+        Touch(Saves[1], Body(enemy));
         Enter(Saves[1]);
         Assert.Equal(1003, UserData.MaxPassLevel.GetInt());
         Assert.Equal("2/3", UserData.NowLevelNode.GetValue());

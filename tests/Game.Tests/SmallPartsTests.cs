@@ -42,10 +42,10 @@ public class SmallPartsTests
         cover.target = button.gameObject;
         var data = new PointerEventData(EventSystem.current) { position = Input.mousePosition };
         ExecuteEvents.Execute(cover.gameObject, data, ExecuteEvents.pointerClickHandler);
-        Assert.Equal(2, clicks);
+        Assert.Equal(1, clicks);
         button.transform.position += new Vector3(1000, 0, 0);
         ExecuteEvents.Execute(cover.gameObject, data, ExecuteEvents.pointerClickHandler);
-        Assert.Equal(2, clicks);
+        Assert.Equal(1, clicks);
     }
 
     [Fact]
