@@ -104,7 +104,6 @@ public class LevelTests
         Engine.Run(0.5f);
         Assert.InRange(role.transform.position.x, 1.4f, 1.6f);
         Assert.True(Camera.main.transform.position.x > camX);
-        Touch(slow, Body(enemy));
         Enter(slow);
         Assert.Equal(0.5f, Time.timeScale);
         UIAPI.LaterBackTime();
