@@ -291,16 +291,16 @@ public class ActionTrigger : TriggerBase
 
     public static bool IsJump(AcitonType type)
     {
-        return ((int) type >= (int) AcitonType.StartJump && (int) type < (int) AcitonType.EndJump)
-               || ((int) type >= (int) AcitonType.TestAction1 && (int) type <= (int) AcitonType.TestAction15);
+        return (type >= AcitonType.StartJump && type < AcitonType.EndJump)
+               || (type >= AcitonType.TestAction1 && type <= AcitonType.TestAction15);
     }
 
     public static bool IsRun(AcitonType type)
     {
         return type == AcitonType.Run
                || type == AcitonType.EndJump
-               || ((int) type >= (int) AcitonType.RunShoot1 && (int) type < (int) AcitonType.RunEnd)
-               || ((int) type >= (int) AcitonType.SlidingShoot1 && (int) type < (int) AcitonType.SlidingEnd);
+               || (type >= AcitonType.RunShoot1 && type < AcitonType.RunEnd)
+               || (type >= AcitonType.SlidingShoot1 && type < AcitonType.SlidingEnd);
     }
 
     [Serializable]

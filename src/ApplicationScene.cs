@@ -4,10 +4,6 @@ using UnityEngine.SceneManagement;
 
 public class ApplicationScene : WJApplication
 {
-    public ApplicationScene()
-    {
-    }
-
     protected override void SuperOnAwake()
     {
         Debug.unityLogger.logEnabled = false;
@@ -25,23 +21,23 @@ public class ApplicationScene : WJApplication
         if (isFocus)
         {
             WJUtils.ClearAllLocalNotifications();
-            Debug.Log((object) string.Format("ApplicationScene--------进入前台 {0}", (object) DateTime.Now));
+            Debug.Log(string.Format("ApplicationScene--------进入前台 {0}", DateTime.Now));
         }
         else
         {
             WJUtils.ClearAllLocalNotifications();
-            WJUtils.AddCommonLocalNotifications(MessageTemplate.Tem(new object[] {"notify:nextday"}).Text, MessageTemplate.Tem(new object[] {"notify:thirdday"}).Text, MessageTemplate.Tem(new object[] {"notify:fourthday"}).Text);
-            Debug.Log((object) string.Format("ApplicationScene--------进入后台 {0}", (object) DateTime.Now));
+            WJUtils.AddCommonLocalNotifications(MessageTemplate.Tem("notify:nextday").Text, MessageTemplate.Tem("notify:thirdday").Text, MessageTemplate.Tem("notify:fourthday").Text);
+            Debug.Log(string.Format("ApplicationScene--------进入后台 {0}", DateTime.Now));
         }
     }
 
     private void Initialize()
     {
         WJUtils.Start("com.selsalia.jumpingshooter", "YOUR_APP_KEY", true);
-        Social.localUser.Authenticate(new Action<bool>(success =>
+        Social.localUser.Authenticate(success =>
         {
-            Debug.Log((object) ("*** Authenticate: success = " + success));
-        }));
+            Debug.Log("*** Authenticate: success = " + success);
+        });
         RenveVanHelper.Init("YOUR_APP_ID", "YOUR_APP_SECRET");
         RenveVanHelper.TriggerAppStartEvent();
         AppsFlyerEventHelper.Init(string.Empty, "com.selsalia.jumpingshooter");

@@ -8,9 +8,6 @@ public class BestPrizeTemplate
 		public string key;
 		public int money;
 		public int bestprizemoney;
-		public BestPrizeTemplate()
-		{
-		}
 		
 		public static List<BestPrizeTemplate> Lis(params object[] keys)
         {

@@ -843,7 +843,7 @@ public class DoublePrizeItem : ItemBase
         doublePrizePanel = ((DoublePrizePanel)SingletonTemplate<UIManager>.Instance.GetUIPanel(UIPanelType.DoublePrizePanel));
         InitStart(this.doublePrizePanel.ccContent_ToggleGroup,1001);
 
-        ccFreeText_Text.text = string.Format(Common.GetString("@1019"),Array.Empty<object>());
+        ccFreeText_Text.text = string.Format(Common.GetString("@1019"));
     }
 
     public override void FlushUI(bool isOn)

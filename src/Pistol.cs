@@ -39,15 +39,15 @@ public class Pistol : MonoBehaviour
 
     void Start()
     {
-        CanRay = LayerMask.GetMask(new string[] { "balloon" }) |
-            LayerMask.GetMask(new string[] { "steelPlate" }) |
-            LayerMask.GetMask(new string[] { "weightdrop" }) |
-            LayerMask.GetMask(new string[] { "weightdropTurnOff" }) |
-            LayerMask.GetMask(new string[] { "GasTank" }) |
-            LayerMask.GetMask(new string[] { "arrowsend" });
+        CanRay = LayerMask.GetMask("balloon") |
+            LayerMask.GetMask("steelPlate") |
+            LayerMask.GetMask("weightdrop") |
+            LayerMask.GetMask("weightdropTurnOff") |
+            LayerMask.GetMask("GasTank") |
+            LayerMask.GetMask("arrowsend");
 
-        EenemyRay = LayerMask.GetMask(new string[] { "body" });
-        WeightdropRay = LayerMask.GetMask(new string[] { "weightdropTurnOff" });
+        EenemyRay = LayerMask.GetMask("body");
+        WeightdropRay = LayerMask.GetMask("weightdropTurnOff");
 
         steelPlate = LayerMask.NameToLayer("steelPlate");
         if (IsModelShow)

@@ -75,8 +75,8 @@ public class SceneTextPanel : UIBase
 
     private void AddEvent()
     {
-        SingletonTemplate<EventManager>.Instance.AddListener("SCENE_TEXT", new Handler(ShowTextItem));
-        SingletonTemplate<EventManager>.Instance.AddListener("KILLHOSTAGE", new Handler(FacadeHostage));
+        SingletonTemplate<EventManager>.Instance.AddListener("SCENE_TEXT", ShowTextItem);
+        SingletonTemplate<EventManager>.Instance.AddListener("KILLHOSTAGE", FacadeHostage);
     }
 
     private List<TextItemBase> TextItem;
@@ -133,7 +133,7 @@ public class SceneTextPanel : UIBase
     }
     private void OnDestroy()
     {
-        SingletonTemplate<EventManager>.Instance.RemoveListener("SCENE_TEXT", new Handler(ShowTextItem));
-        SingletonTemplate<EventManager>.Instance.RemoveListener("KILLHOSTAGE", new Handler(FacadeHostage));
+        SingletonTemplate<EventManager>.Instance.RemoveListener("SCENE_TEXT", ShowTextItem);
+        SingletonTemplate<EventManager>.Instance.RemoveListener("KILLHOSTAGE", FacadeHostage);
     }
 }

@@ -8,10 +8,6 @@ internal class ShootItem
     public bool cankill;
     public int killGroup;
 
-    public ShootItem()
-    {
-    }
-
     public bool Send()
     {
         shootTime += Time.unscaledDeltaTime;

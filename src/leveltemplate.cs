@@ -111,7 +111,7 @@ public static 	List<LevelTemplate> Lis(params object[] keys)
 		// one-segment match therefore succeeds: stored 1001 becomes 1001:, which starts with the
 		// prefix 1001:. The empty prefix built from no arguments is a prefix of every string,
 		// which is why Lis() matches every entry.
-		if ( ( ((object)pair.Key).ToString() + ":" ).StartsWith( key ) )
+		if ( ( pair.Key.ToString() + ":" ).StartsWith( key ) )
 		{
 			// The reference stored in msData is added, not a copy, so the caller and the table
 			// share the same object.
