@@ -176,7 +176,7 @@ public class ActionTrigger : TriggerBase
             return;
         }
 
-        role.speed = 1.5f * SpeedPer * (role.speed > 0 ? 1 : -1);
+        role.speed = Role.NormalSpeed * SpeedPer * (role.speed > 0 ? 1 : -1);
 
         if (GameManager.Inst.GameOver || role.KillHostage)
         {

@@ -185,7 +185,7 @@ public class Enemy : People
         {
             if (IsBoss)
             {
-                ChangeAction(0);
+                ChangeAction(ActionType_Hurt);
                 SetShootTrigger(null);
                 
                 UIAPI.LaterBackTime();

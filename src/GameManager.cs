@@ -126,8 +126,8 @@ public class GameManager : MonoBehaviour
             {
                 UserData.BestLevel.SetValue(newBestLevel, true);
             }
-            UserData.Gold.AddValue(125, true);
-            AddGold = 125;
+            UserData.Gold.AddValue(UIAPI.BossGold, true);
+            AddGold = UIAPI.BossGold;
             if (!IsEdit)
             {
                 RenveVanHelper.LevelEnd(RenveVanHelper.LevelEndType.Success, AddGold, SaveID);
@@ -139,7 +139,7 @@ public class GameManager : MonoBehaviour
         }
         else
         {
-            AddGold = 10*Inst.Enemylist.Length;
+            AddGold = UIAPI.NormalEnemyGold*Inst.Enemylist.Length;
             UserData.Gold.AddValue(AddGold, true);
             if(showSuccessUI)
                 UIAPI.OpenSuccessPanel();

@@ -8,11 +8,11 @@ public class Hostage : People
     {
         if (IsBoy)
         {
-            anim.SetInteger("Type", 20);
+            anim.SetInteger("Type", (int)Enemy.EnemyStartAcitonType.Idle0);
         }
         else
         {
-            anim.SetInteger("Type", 21);
+            anim.SetInteger("Type", (int)Enemy.EnemyStartAcitonType.Idle21);
         }
         ShowText();
     }

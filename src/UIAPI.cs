@@ -119,7 +119,7 @@ public class UIAPI
     }
     public static void CloseKeepOutPanel()
     {
-        SingletonTemplate<EventManager>.Instance.Dispatch("CLOSE_KEEPOUPANEL");
+        SingletonTemplate<EventManager>.Instance.Dispatch(EventType.CLOSE_KEEPOUPANEL);
     }
 
     public static void OpenNewHelpPanel(NewHelpType newHelpType = NewHelpType.Nomal)
