@@ -36,7 +36,6 @@ public class EventPermeate : MonoBehaviour, IPointerClickHandler, IPointerDownHa
         // RaycastAll returns every UI hit at the pointer, including objects hidden behind this
         // one. The event goes to target only if it is among them; otherwise the event is dropped.
         EventSystem.current.RaycastAll(data, results);
-        GameObject current = data.pointerCurrentRaycast.gameObject;
         for (int i = 0; i < results.Count; i++)
         {
             if (target == results[i].gameObject)

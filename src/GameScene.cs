@@ -12,8 +12,7 @@ public class GameScene : PBase
     {
         get
         {
-            var dic = LevelTemplate.Lis();
-            return dic.Count + 1000;
+            return LevelTemplate.Lis().Count + 1000;
         }
     }
     protected override void SuperStart()

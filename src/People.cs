@@ -105,16 +105,14 @@ public class People : MonoBehaviour
         {
             return;
         }
-        GameObject rightGunObj = prefab;
-        rightGunObj = Instantiate<GameObject>(rightGunObj, rightPoint, false);
+        GameObject rightGunObj = Instantiate<GameObject>(prefab, rightPoint, false);
         rightGunObj.transform.localPosition = Vector3.zero;
         rightGun = rightGunObj.GetComponent<Gun>();
         rightGun.Key = key;
         shootGun = rightGun;
         if (!IsEnemy())
         {
-            GameObject leftGunObj = rightGunObj;
-            leftGunObj = Instantiate<GameObject>(leftGunObj, leftPoint, false);
+            GameObject leftGunObj = Instantiate<GameObject>(rightGunObj, leftPoint, false);
             leftGunObj.transform.localPosition = Vector3.zero;
             leftGun = leftGunObj.GetComponent<Gun>();
             leftGun.Key = key;

@@ -1349,7 +1349,6 @@ public class PrizeItem : ItemBase
 
     void MoneyAddDotween()
     {
-        var lastGold = Root.LastLevelGold;
         Root.LastLevelGold += prizeMoney;
         UserData.Gold.AddValue(prizeMoney);
         MyDotween.GoldChange(ref GlodChangeTweener, Root.LastLevelGold, 0.5f, () => { GlodChangeTweener.Kill(); });

@@ -693,8 +693,7 @@ public class Root:MonoBehaviour
     public static int GetLevel()
     {
         // Example: a CurentLevel of 1005 returns 5.
-        int max = CurentLevel() - 1000;
-        return max;
+        return CurentLevel() - 1000;
     }
 
     /// <summary>
@@ -739,7 +738,6 @@ public class Root:MonoBehaviour
     {
         UserData.GetNewSkin(SkinLevel);
         UserData.NowSkin.SetValue(SkinLevel);
-        int a = UserData.NowSkin.GetInt();
     }
     #endregion
 
@@ -763,7 +761,6 @@ public class Root:MonoBehaviour
     public static List<int> NotOwnGuns()
     {
         List<int> ints = new List<int>();
-        string[] strs = UserData.OwnGun.GetValue().Split('+');
         for (int i = 0; i < Instance.AllGunKeys.Count; i++)
         {
             int gunkey = Instance.AllGunKeys[i];
@@ -852,9 +849,6 @@ public class Root:MonoBehaviour
         // Works like NotOwnGuns but for skins, asking UserData.IsGetThisSkin about each cloth key.
         List<int> notGetClothKeys = new List<int>();
 
-        string[] strs = UserData.OwnSkin.GetValue().Split('+');
-        int cout = strs.Length;
-
 
         for (int i=0;i<Instance.AllClothKeys.Count; i++)
         {
@@ -906,8 +900,7 @@ public class Root:MonoBehaviour
         // Wraps the level in a GunData and defers to CreateGunData.
         GunData data = new GunData(Level);
 
-        Transform gunModel = CreateGunData(data, Parent, Scale, layer);
-        return gunModel;
+        return CreateGunData(data, Parent, Scale, layer);
     }
 
     public static Transform CreateGunData(GunData gunData, GameObject Parent,float Scale, int layer = 5)
@@ -949,16 +942,14 @@ public class Root:MonoBehaviour
     public Sprite GetGameSprite(string name)
     {
         // Looks the name up in the Game atlas through UGUIAtlas.
-        Sprite sp = UGUIAtlas.GetSprite(UGUIAtlas.AtlasType.Game, name);
-        return sp;
+        return UGUIAtlas.GetSprite(UGUIAtlas.AtlasType.Game, name);
     }
 
     public Sprite GetClothSprite(int Level)
     {
         // Example: a Level of 3 looks up the sprite named "skin_3" in the Cloth atlas.
         string SkinKey = "skin_" + Level;
-        Sprite sp = UGUIAtlas.GetSprite(UGUIAtlas.AtlasType.Cloth, SkinKey);
-        return sp;
+        return UGUIAtlas.GetSprite(UGUIAtlas.AtlasType.Cloth, SkinKey);
     }
 
     #endregion

@@ -33,7 +33,6 @@ namespace UnityEngine.EventSystems
     {
         public PointerEventData(EventSystem eventSystem) : base(eventSystem) { }
         public Vector2 position { get; set; }
-        public RaycastResult pointerCurrentRaycast { get; }
     }
     public partial struct RaycastResult
     {
