@@ -18,11 +18,11 @@ public class BestPrizeTemplate
 				m_keys = m_keys + item.ToString() + ":";
 			}
 			List<BestPrizeTemplate> keyList = new List<BestPrizeTemplate>();
-			foreach (var key in msData)
+			foreach (var pair in msData)
 			{
-				if ((key.Key.ToString() + ":").StartsWith(m_keys))
+				if ((pair.Key.ToString() + ":").StartsWith(m_keys))
 				{
-					keyList.Add(key.Value);
+					keyList.Add(pair.Value);
 				}
 			}
 			return keyList;

@@ -36,38 +36,38 @@ public class Bullet : MonoBehaviour
                 return;
             }
 
-            var role = People.GetRootObject(other.transform).GetComponent<People>();
-            if (!role) return;
+            var people = People.GetRootObject(other.transform).GetComponent<People>();
+            if (!people) return;
 
-            if (role.IsDead) return;
+            if (people.IsDead) return;
             if (IsEnmey)
             {
-                if (role.IsHostage() || role.IsEnemy() || role.IsSubstitute())
+                if (people.IsHostage() || people.IsEnemy() || people.IsSubstitute())
                     return;
             }
 
             if (!IsEnmey)
             {
-                if (!AllKill && role.IsRole())
+                if (!AllKill && people.IsRole())
                 {
                     return;
                 }
 
-                if (GameManager.Inst.cankillEnemyGroup != 0 && killGroup != role.Group)
+                if (GameManager.Inst.cankillEnemyGroup != 0 && killGroup != people.Group)
                     return;
             }
 
-            if (role.IsEnemy() || role.IsSubstitute())
+            if (people.IsEnemy() || people.IsSubstitute())
             {
-                if (role.Hurt(damage))
+                if (people.Hurt(damage))
                 {
                     if (other.name == "Bip001 Head")
                     {
-                        role.HeadHurt(other.transform);
+                        people.HeadHurt(other.transform);
                     }
                 }
 
-                if (role.IsBossUnit())
+                if (people.IsBossUnit())
                 {
                     IsActive = false;
                 }
@@ -76,10 +76,10 @@ public class Bullet : MonoBehaviour
             }
             else
             {
-                role.Dead();
+                people.Dead();
             }
 
-            role.Bleed(other.gameObject, gameObject, 0);
+            people.Bleed(other.gameObject, gameObject, 0);
         }
         else if (!IsEnmey && other.gameObject.layer == LayerMask.NameToLayer("Terrain"))
         {

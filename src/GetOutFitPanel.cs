@@ -1254,10 +1254,10 @@ public class GetOutFitPanel : UIBase
 		ccGetButton.SetActive (false);
 		Root.GetNewSkin (clothLevel);
 		BeforOpenCreateRole (clothLevel);
-		WaitfotSecond ();
+		NextLevelAndClose ();
 	}
 
-	void WaitfotSecond()
+	void NextLevelAndClose()
 	{
 		UIAPI.NextLevel ();
 		Root.ChangePanel (UIPanelType.DefultPanel, UIParentLayer.Low, UIPanelType.GetOutFitPanel);

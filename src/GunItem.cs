@@ -121,7 +121,7 @@ public class GunItem : ItemBase
         GunPanel.ClickItem = gameObject;
     }
 
-    public void ISOn()
+    public void TurnOff()
     {
         toggle.isOn = false;
     }

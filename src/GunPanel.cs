@@ -58,7 +58,7 @@ public class GunPanel : UIBase
         }
         if (ClickItem != null)
         {
-            ClickItem.GetComponent<GunItem>().ISOn();
+            ClickItem.GetComponent<GunItem>().TurnOff();
         }
         foreach (ItemBase item in items.Values)
         {

@@ -54,7 +54,7 @@ public class HomeDisItem : MonoBehaviour
         tweeer.Pause();
         tweeer.Kill();
         transform.localScale = new Vector3(1f,1f,1f);
-        GetSprite("level_00");
+        SetSprite("level_00");
         if (GetChildImage != null)
         {
             GetChildImage.sprite = Root.Instance.GetGameSprite("sign_boss");
@@ -67,8 +67,8 @@ public class HomeDisItem : MonoBehaviour
     }
     public void IsPass()
     {       
-        // GetSprite resets the child sign to sign_boss, so the passed sign has to be set after it.
-        GetSprite("level_01");
+        // SetSprite resets the child sign to sign_boss, so the passed sign has to be set after it.
+        SetSprite("level_01");
         if (GetChildImage != null)
         {
             GetChildImage.sprite = Root.Instance.GetGameSprite("sign_passed");
@@ -81,26 +81,26 @@ public class HomeDisItem : MonoBehaviour
         // Scale returns to 1 first, so the breathing runs between 1 and 1.1, taking 0.5 seconds
         // each way.
         transform.localScale = new Vector3(1f, 1f, 1f);
-        GetSprite("level_doing");
+        SetSprite("level_doing");
         MyDotween.BreathEffect(ref tweeer, transform, 1.1f, 0.5f);
     }
     void ChangeSprite()
     {
-        GetSprite("level_doing");
+        SetSprite("level_doing");
     }
     public void Nopass()
     {
             if (isBoss)
             {
-                GetSprite("level_boss00");
+                SetSprite("level_boss00");
             }
             else
             {                
-                GetSprite("level_00");
+                SetSprite("level_00");
             } 
     }
 
-    void GetSprite(string spritename)
+    void SetSprite(string spritename)
     {
         // Skips the reload when the sprite name already matches, which also leaves the child sign
         // as it is. The Image must already have a sprite for this name check to work.

@@ -633,28 +633,28 @@ public class Root:MonoBehaviour
 
         // CreateRole is static and cannot start a coroutine itself, so it borrows the running
         // Instance.
-        Instance.StartCorou(roleObject);
+        Instance.StartChangeRoleLayer(roleObject);
         return role;
     }
 
-    void StartCorou( GameObject goObject)
+    void StartChangeRoleLayer( GameObject roleObject)
     {
-        StartCoroutine(ChangeRoleLayer(goObject));
+        StartCoroutine(ChangeRoleLayer(roleObject));
     }
 
     /// <summary>
     ///  改变角色图层
     /// </summary>
-    /// <param name="gameObject"></param>
+    /// <param name="roleObject"></param>
     /// <returns></returns>
-    IEnumerator ChangeRoleLayer(GameObject gameObject)
+    IEnumerator ChangeRoleLayer(GameObject roleObject)
     {   
         // WaitForSecondsRealtime ignores Time.timeScale, so the delay still ends when the game is
         // paused.
         yield return new WaitForSecondsRealtime(0.05f);
         // GetComponentsInChildren without includeInactive returns only active objects, so children
         // that are inactive now keep their old layer.
-        Transform[] transforms = gameObject.GetComponentsInChildren<Transform>();
+        Transform[] transforms = roleObject.GetComponentsInChildren<Transform>();
         for (int i = 0; i < transforms.Length; i++)
         {
             transforms[i].gameObject.layer = 14;

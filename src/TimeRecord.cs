@@ -6,7 +6,7 @@ using System;
 public class TimeRecord
 {
     //上次开枪时间
-    private DateTime shootGapTime = new DateTime();
+    private DateTime lastShootTime = new DateTime();
 
     /// <summary>
     /// 主要方法是否经过了一段时间
@@ -15,10 +15,10 @@ public class TimeRecord
     /// <returns></returns>
     public bool OverGap(float gap)
     {
-        float nowGap = (float) (DateTime.Now - shootGapTime).TotalSeconds;
+        float nowGap = (float) (DateTime.Now - lastShootTime).TotalSeconds;
         if (nowGap >= gap)
         {
-            shootGapTime = DateTime.Now;
+            lastShootTime = DateTime.Now;
             return true;
         }
         return false;
