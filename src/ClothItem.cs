@@ -39,12 +39,6 @@ public class ClothItem : ItemBase
 
     #endregion
 
-    #region Constructors
-    public ClothItem ()
-    {
-    }
-    #endregion
-
     #region Instances
     #region object instance
 	public GameObject ccClothItem

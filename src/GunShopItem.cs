@@ -270,8 +270,8 @@ public partial class GunShopItem : ItemBase
     }
     private void InitData()
     {
-        DG.Tweening.TweenExtensions.Pause(FreeButtonTweener);
-        DG.Tweening.TweenExtensions.Kill(FreeButtonTweener, false);
+        FreeButtonTweener.Pause();
+        FreeButtonTweener.Kill(false);
         ccFreeImageTransform.localScale = Vector3.one;
 
         transform.localScale = Vector3.zero;
@@ -334,8 +334,8 @@ public partial class GunShopItem : ItemBase
             c.a = p;
             ccBGBoardImage_Image.color = c;
         }, starValue, endValue, duration);
-        TweenSettingsExtensions.SetUpdate(boardWaverTweener, true);
-        TweenSettingsExtensions.SetEase(boardWaverTweener, Ease.Flash);
+        boardWaverTweener.SetUpdate(true);
+        boardWaverTweener.SetEase(Ease.Flash);
         boardWaverTweener.onComplete = () =>
         {
             if (act != null)
@@ -344,8 +344,8 @@ public partial class GunShopItem : ItemBase
     }
     private void Kill(object[] pram = null)
     {
-        DG.Tweening.TweenExtensions.Pause(boardWaverTweener);
-        DG.Tweening.TweenExtensions.Kill(boardWaverTweener, false);
+        boardWaverTweener.Pause();
+        boardWaverTweener.Kill(false);
     }
 
     private void Choose()
@@ -390,8 +390,8 @@ public partial class GunShopItem : ItemBase
         RenveVanHelper.GunshopMT(6, 0, 0);
         ccGunShopItem_ParticleToggle.enabled = false;
         //停止动画 隐藏免费字样
-        DG.Tweening.TweenExtensions.Pause(FreeButtonTweener);
-        DG.Tweening.TweenExtensions.Kill(FreeButtonTweener, false);
+        FreeButtonTweener.Pause();
+        FreeButtonTweener.Kill(false);
         MyDotween.Scale(ccFreeImageTransform, 0f, 0.5f, null);
         MoneyAddDotween();
     }
@@ -425,8 +425,8 @@ public partial class GunShopItem : ItemBase
     {
         ccGunShopItem_ParticleToggle.enabled = false;
         //停止动画 隐藏免费字样
-        DG.Tweening.TweenExtensions.Pause(FreeButtonTweener);
-        DG.Tweening.TweenExtensions.Kill(FreeButtonTweener, false);
+        FreeButtonTweener.Pause();
+        FreeButtonTweener.Kill(false);
         Root.GetNewGun(getGunLevel);
         MyDotween.Scale(ccFreeImageTransform, 0f, 0.5f, null);
     }
@@ -495,10 +495,9 @@ public partial class GunShopItem : ItemBase
     }
     private void MoneyAddDotween()
     {
-        int formal = Root.LastLevelGold;
         Root.LastLevelGold += 300;
         UserData.Gold.AddValue(300, true);
-        MyDotween.GoldChange(ref GlodChangeTweener, Root.LastLevelGold, 0.5f, () => { DG.Tweening.TweenExtensions.Kill(GlodChangeTweener); });
+        MyDotween.GoldChange(ref GlodChangeTweener, Root.LastLevelGold, 0.5f, () => { GlodChangeTweener.Kill(); });
     }
 
     public void Free()
@@ -537,8 +536,8 @@ public partial class GunShopItem : ItemBase
     {
         if (NomoneyTipsTextTweener != null)
         {
-            DG.Tweening.TweenExtensions.Pause(NomoneyTipsTextTweener);
-            DG.Tweening.TweenExtensions.Kill(NomoneyTipsTextTweener, false);
+            NomoneyTipsTextTweener.Pause();
+            NomoneyTipsTextTweener.Kill(false);
         }
         Vector2 pos = ccViewTipsText_RectTransform.anchoredPosition;
         pos.y = 0f;
@@ -551,8 +550,8 @@ public partial class GunShopItem : ItemBase
     {
         if (NomoneyTipsTextTweener != null)
         {
-            DG.Tweening.TweenExtensions.Pause(NomoneyTipsTextTweener);
-            DG.Tweening.TweenExtensions.Kill(NomoneyTipsTextTweener, false);
+            NomoneyTipsTextTweener.Pause();
+            NomoneyTipsTextTweener.Kill(false);
         }
         ccViewTipsText.SetActive(false);
     }

@@ -15,8 +15,6 @@ using UnityEngine.UI;
 
 public class MyDotween
 {
-    private static DOSetter<float> fj;
-
     /// <summary>
     /// Tweens only local Y from startvalue to endValue. It reads localPosition on each step, so X
     /// and Z keep whatever values they hold at that moment, even if other code moves them during
@@ -206,7 +204,7 @@ public class MyDotween
     }
     public static void Rote(Transform tran,Vector3 endValue,float durationTime,Action Act=null)
     {
-        Tweener tweener = (Tweener)tran.DOLocalRotate( endValue, durationTime, RotateMode.Fast);
+        Tweener tweener = tran.DOLocalRotate( endValue, durationTime, RotateMode.Fast);
    
 
         tweener.SetUpdate(true); 
