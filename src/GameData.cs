@@ -172,9 +172,9 @@ public class GameData
 
     public static void AddTotalStar(int star)
     {
-        int obj = PlayerPrefs.GetInt(KEY_TOTALSTAR, 0);
-        obj += star;
-        PlayerPrefs.SetInt(KEY_TOTALSTAR, obj);
+        int totalStar = PlayerPrefs.GetInt(KEY_TOTALSTAR, 0);
+        totalStar += star;
+        PlayerPrefs.SetInt(KEY_TOTALSTAR, totalStar);
         PlayerPrefs.Save();
     }
     public static int GetTotalStar()
@@ -199,9 +199,9 @@ public class GameData
     }
     public static void AddTotalCrown(int crown)
     {
-        int obj = GetTotalCrown();
-        obj += crown;
-        PlayerPrefs.SetInt(KEY_TOTALCROWN, obj);
+        int totalCrown = GetTotalCrown();
+        totalCrown += crown;
+        PlayerPrefs.SetInt(KEY_TOTALCROWN, totalCrown);
         PlayerPrefs.Save();
     }
     public static int GetTotalCrown()

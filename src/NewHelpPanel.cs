@@ -538,8 +538,8 @@ public class NewHelpPanel : UIBase
 		if (newHelpType != NewHelpType.Nomal)
 		{
 			Vector2 pos;
-			Vector2 locPos = RectTransformUtility.WorldToScreenPoint(Camera.main, NewHelpPanel.WeightMaskPos);
-			RectTransformUtility.ScreenPointToLocalPointInRectangle(Root.Instance.ccCanvasTransform as RectTransform, locPos, Root.Instance.ccUICamera_Camera, out pos);
+			Vector2 screenPos = RectTransformUtility.WorldToScreenPoint(Camera.main, NewHelpPanel.WeightMaskPos);
+			RectTransformUtility.ScreenPointToLocalPointInRectangle(Root.Instance.ccCanvasTransform as RectTransform, screenPos, Root.Instance.ccUICamera_Camera, out pos);
 			ccWeightBgImage_Image.material.SetVector("_Center", new Vector4(pos.x, pos.y, 0, 0));
 			ccWeightBgImage_Image.material.SetFloat("_Silder", 130);
 		}

@@ -55,7 +55,7 @@ public class Role : People
         Inst = this;
         StartCoroutine(InitCameraEffect());
         //射线
-        GameObject raygo = Instantiate(ResManager.Inst.ray, Head.transform, false);
+        Instantiate(ResManager.Inst.ray, Head.transform, false);
         slope = LayerMask.GetMask("slope");
     }
 
@@ -191,9 +191,9 @@ public class Role : People
     {
         if (IsDead || KillHostage)
             return false;
-        foreach (var VARIABLE in list)
+        foreach (var trigger in list)
         {
-            if (VARIABLE == tb) return true;
+            if (trigger == tb) return true;
         }
         return false;
     }
