@@ -1093,7 +1093,7 @@ public class DoublePrizeItem : ItemBase
     /// </summary>
     private void BestPrizeProb()
     {
-        List<string> IndexList = new List<string>(DoublePrizePanel.Prize.Keys);
+        List<string> prizeKeys = new List<string>(DoublePrizePanel.Prize.Keys);
         float randNum = UnityEngine.Random.Range(0f,1f);
         if (DoublePrizePanel.clickNum == 1)
         {
@@ -1101,17 +1101,17 @@ public class DoublePrizeItem : ItemBase
             {
                 prizeMoney = DoublePrizePanel.Prize["IsMoney"];
                DoublePrizePanel.Prize.Remove("IsMoney");
-                IndexList.Remove("IsMoney");
+                prizeKeys.Remove("IsMoney");
                 return;
             }
             else
             {
-                ChoosePrize(IndexList);
+                ChoosePrize(prizeKeys);
             }
 
         }else if (DoublePrizePanel.clickNum >= 2)
         {
-            ChoosePrize(IndexList);
+            ChoosePrize(prizeKeys);
         }
     }
 

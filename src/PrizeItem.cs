@@ -1187,8 +1187,8 @@ public class PrizeItem : ItemBase
 
     void Start ()
 	{
-        var bestPrize = (BestRaisePanel)SingletonTemplate<UIManager>.Instance.GetUIPanel(UIPanelType.BestRaisePanel);
-        InitStart(bestPrize.ccContent_ToggleGroup, 1001);
+        var bestRaisePanel = (BestRaisePanel)SingletonTemplate<UIManager>.Instance.GetUIPanel(UIPanelType.BestRaisePanel);
+        InitStart(bestRaisePanel.ccContent_ToggleGroup, 1001);
         ccFreeText_Text.text = string.Format(Common.GetString("@1019"));       
 	}
 

@@ -51,10 +51,10 @@ public class SaveTrigger : TriggerBase
         {
             GameManager.KillAllEnemy(false, shop == null);
             int bestlevel = UserData.BestLevel.GetInt();
-            int nowLevel = GameManager.LevelId + 1;
-            if (bestlevel < nowLevel)
+            int newBestLevel = GameManager.LevelId + 1;
+            if (bestlevel < newBestLevel)
             {
-                UserData.BestLevel.SetValue(nowLevel, true);
+                UserData.BestLevel.SetValue(newBestLevel, true);
             }
             if (!GameManager.IsEdit)
                 RenveVanHelper.LevelEnd(RenveVanHelper.LevelEndType.Success, GameManager.AddGold,number);

@@ -27,11 +27,11 @@ public class StringsTemplate
         }
 
         var target = new List<StringsTemplate>();
-        foreach (var tag in msData)
+        foreach (var pair in msData)
         {
-            if ((tag.Key.ToString() + ":").StartsWith(path))
+            if ((pair.Key.ToString() + ":").StartsWith(path))
             {
-                target.Add(tag.Value);
+                target.Add(pair.Value);
             }
         }
 
