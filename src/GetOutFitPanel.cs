@@ -1317,10 +1317,10 @@ public class GetOutFitPanel : UIBase
 		}
 
 		ccGetButton.SetActive (true);
-		int tempNumber = UserData.NowSkin.GetInt ();
+		int savedSkin = UserData.NowSkin.GetInt ();
 		UserData.NowSkin.SetValue (clothLevel, true);
 		BeforOpenCreateRole (clothLevel);
-		UserData.NowSkin.SetValue (tempNumber, true);
+		UserData.NowSkin.SetValue (savedSkin, true);
 		ccGetOutFitRawImageTransform.localScale = Vector3.zero;
 		RenveVanHelper.GetNewOutFitMy (0, clothLevel);
 	}
